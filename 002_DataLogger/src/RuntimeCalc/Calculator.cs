@@ -1,0 +1,69 @@
+using System.Reflection;
+using System;
+using Microsoft.CSharp;
+using System.CodeDom.Compiler;
+
+namespace RuntimeCalc
+{
+    public class DynamicCalculator<T>
+    {
+        MethodInfo _Method = null;
+        public DynamicCalculator(string code)
+        {
+            _Method = GetMethodInfo(code);
+        }
+        public T Execute()
+        {
+            return (T) _Method.Invoke(null,null);
+        }
+        
+        private MethodInfo GetMethodInfo(string code)
+        {
+            
+            try
+            {
+            string sourceTemplate = @"using System;
+                namespace Math 
+                {{
+                public static class Calculator
+                {{
+                    public static double Calc()
+                    {{
+                        return {0};
+                    }}
+                }}}}";
+            
+            string source = string.Format(sourceTemplate, code);
+            CSharpCodeProvider provider = new CSharpCodeProvider();
+            ICodeCompiler compiler = provider.CreateCompiler();
+            CompilerParameters compilerparams = new CompilerParameters();
+            compilerparams.GenerateInMemory = true;
+            compilerparams.CompilerOptions = "/optimize";
+            compilerparams.GenerateExecutable = false;
+            compilerparams.ReferencedAssemblies.Add("system.dll");
+            
+            CompilerResults results = compiler.CompileAssemblyFromSource(compilerparams, source);
+            if (results.Errors.Count == 0 && results.CompiledAssembly != null)
+            {
+                Type type = results.CompiledAssembly.GetExportedTypes()[0];
+                try
+                {
+                if (type != null)
+                {
+                    MethodInfo method = type.GetMethod("Calc");
+                    return method;
+                }
+                }
+                catch (Exception) { }
+                return null;
+            }
+            else
+              return null;
+            }
+			catch (Exception) 
+            { 
+                return null; 
+            }
+        }
+    }
+}

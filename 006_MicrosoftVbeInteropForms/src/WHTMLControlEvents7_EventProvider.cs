@@ -1,0 +1,116 @@
+namespace Microsoft.Vbe.Interop.Forms
+{
+  using System;
+  using System.Collections;
+  using System.Runtime.InteropServices;
+  using System.Runtime.InteropServices.ComTypes;
+
+  [TypeLibType(TypeLibTypeFlags.FHidden)]
+  [ClassInterface(ClassInterfaceType.None)]
+  public sealed class WHTMLControlEvents7_SinkHelper : WHTMLControlEvents7
+  {
+    public int m_dwCookie;
+    public WHTMLControlEvents7_ClickEventHandler m_ClickDelegate;
+
+    internal WHTMLControlEvents7_SinkHelper()
+    {
+      this.m_dwCookie = 0;
+      this.m_ClickDelegate = null;
+    }
+
+    public void Click()
+    {
+      if (this.m_ClickDelegate != null)
+        this.m_ClickDelegate();
+    }
+  }
+
+  internal sealed partial class WHTMLControlEvents7_EventProvider :
+    WHTMLControlEvents7_Event,
+    IDisposable
+  {
+    private IConnectionPointContainer m_ConnectionPointContainer;
+    private ArrayList m_aEventSinkHelpers;
+    private IConnectionPoint m_ConnectionPoint;
+
+    private void Init()
+    {
+      IConnectionPoint ppCP = null;
+      Guid guid = new Guid(new byte[16]
+      {
+        (byte) 230,
+        (byte) 143,
+        (byte) 255,
+        (byte) 71,
+        (byte) 152,
+        (byte) 97,
+        (byte) 207,
+        (byte) 17,
+        (byte) 140,
+        (byte) 232,
+        (byte) 0,
+        (byte) 170,
+        (byte) 0,
+        (byte) 108,
+        (byte) 179,
+        (byte) 137
+      });
+      this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
+      this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+      this.m_aEventSinkHelpers = new ArrayList();
+    }
+
+    public void add_Click(WHTMLControlEvents7_ClickEventHandler handler)
+    {
+      lock (this)
+      {
+        if (this.m_ConnectionPoint == null)
+          this.Init();
+        WHTMLControlEvents7_SinkHelper sinkHelper = new WHTMLControlEvents7_SinkHelper();
+        int pdwCookie = 0;
+        this.m_ConnectionPoint.Advise((object) sinkHelper, out pdwCookie);
+        sinkHelper.m_dwCookie = pdwCookie;
+        sinkHelper.m_ClickDelegate = handler;
+        this.m_aEventSinkHelpers.Add((object) sinkHelper);
+      }
+    }
+
+    public void remove_Click(WHTMLControlEvents7_ClickEventHandler handler)
+    {
+      lock (this)
+      {
+        if (this.m_aEventSinkHelpers == null)
+          return;
+        int count = this.m_aEventSinkHelpers.Count;
+        for (int index = 0; index < count; ++index)
+        {
+          WHTMLControlEvents7_SinkHelper eventSinkHelper = (WHTMLControlEvents7_SinkHelper) this.m_aEventSinkHelpers[index];
+          if (eventSinkHelper.m_ClickDelegate != null && eventSinkHelper.m_ClickDelegate.Equals((object) handler))
+          {
+            this.m_aEventSinkHelpers.RemoveAt(index);
+            this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+            if (count <= 1)
+            {
+              Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+              this.m_ConnectionPoint = (IConnectionPoint) null;
+              this.m_aEventSinkHelpers = (ArrayList) null;
+              break;
+            }
+            break;
+          }
+        }
+      }
+    }
+
+    public WHTMLControlEvents7_EventProvider(object RCWOfEventSource)
+    {
+      this.m_ConnectionPointContainer = (IConnectionPointContainer) RCWOfEventSource;
+    }
+
+    public void Dispose()
+    {
+      this.Finalize();
+      GC.SuppressFinalize((object) this);
+    }
+  }
+}

@@ -1,0 +1,25 @@
+namespace AxMicrosoft.Vbe.Interop.Forms
+{
+    /// <summary>
+    ///Wrapper class for MdcComboEvents.MouseDown
+    ///</summary>
+    public class MdcComboEvents_MouseDownEvent
+    {
+        
+        public short button;
+        
+        public short shift;
+        
+        public float x;
+        
+        public float y;
+        
+        public MdcComboEvents_MouseDownEvent(short button, short shift, float x, float y)
+        {
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+}

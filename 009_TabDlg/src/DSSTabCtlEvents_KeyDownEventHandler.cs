@@ -1,0 +1,8 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+namespace TabDlg
+{
+	[ComVisible(false)]
+	public delegate void DSSTabCtlEvents_KeyDownEventHandler(short KeyCode, short Shift);
+}

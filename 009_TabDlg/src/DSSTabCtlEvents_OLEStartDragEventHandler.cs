@@ -1,0 +1,8 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+namespace TabDlg
+{
+	[ComVisible(false)]
+	public delegate void DSSTabCtlEvents_OLEStartDragEventHandler([MarshalAs(UnmanagedType.Interface), In, Out] ref DataObject Data, [In, Out] ref int AllowedEffects);
+}

@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+namespace ComctlLib
+{
+    [ComVisible(false)]
+    public delegate void ISliderEvents_OLEDragOverEventHandler([In] [Out] [MarshalAs(UnmanagedType.Interface)] 
+		ref DataObject Data, [In] [Out] ref int Effect, [In] [Out] ref short Button, [In] [Out] ref short Shift, [In] 
+		[Out] ref float x, [In] [Out] ref float y, [In] [Out] ref short State);
+}

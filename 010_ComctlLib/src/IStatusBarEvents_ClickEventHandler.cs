@@ -1,0 +1,8 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+namespace ComctlLib
+{
+    [ComVisible(false)]
+    public delegate void IStatusBarEvents_ClickEventHandler();
+}

@@ -1,0 +1,12 @@
+namespace ComctlLib
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    [Guid("005F1C41-5270-11CF-8ACF-00AA00C00905")]
+    public enum TreeLineStyleConstants
+    {
+        tvwTreeLines,
+        tvwRootLines
+    }
+}

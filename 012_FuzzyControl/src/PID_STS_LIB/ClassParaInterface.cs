@@ -1,0 +1,17 @@
+using System.Windows.Forms ;
+namespace PID_STS_LIB {
+    public class ClassParaInterface {
+        public ushort AddressCodeHi;
+        public ushort AddressCodeLow;
+        public string name;
+        public Control BindCtl;
+        public string DataValue;
+        public ClassParaInterface(ushort addrHi, ushort addrLow, string RegName, Control BindingCtl) {
+            AddressCodeHi = addrHi;
+            AddressCodeLow = addrLow;
+            name = RegName;
+            BindCtl = BindingCtl;
+            DataValue = "";
+        }
+    }
+}

@@ -1,0 +1,96 @@
+/*
+ * Sets up the settings panel for one trace. The constructor fills in the trace name and the
+ * default colour. SetType shows or hides every horizontal-axis control, and clicking the colour
+ * swatch replaces its background colour. All values live in the child controls.
+ */
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Pid_IO_Parameters;
+namespace XYGraph.Setting
+{
+    public partial class ctl_trace_sts : UserControl
+    {
+        private ColorDialog dlg;
+        public ctl_trace_sts(string name)
+        {
+            InitializeComponent();
+            this.txt_GraphName.Text = name;
+
+
+            cmb_Unit.SelectedText = "%";
+
+
+            txt_Color.BackColor = Color.Red;
+            
+        }
+        /// <summary>
+        /// Passing true also hides txt_UnitX, which sits at the same position as inputSourceX, so
+        /// that spot is left empty. Passing false shows both again. The vertical-axis controls are
+        /// never touched.
+        /// </summary>
+        public void SetType(bool isXTgraph)
+        {
+            lblInputX.Visible = (!isXTgraph);
+            lblMaxX.Visible = (!isXTgraph);
+            lblMinX.Visible = (!isXTgraph);
+            lblUnitX.Visible = (!isXTgraph);
+            txt_UnitX.Visible = (!isXTgraph);
+            txt_Max.Visible = (!isXTgraph);
+            txt_Min.Visible = (!isXTgraph);
+            cmb_Unit.Visible = (!isXTgraph);
+            inputSourceX.Visible = (!isXTgraph);
+        }
+
+        /// <summary>
+        /// A new dialog is created on each click and its colour is not set from the swatch. Cancel
+        /// leaves the swatch unchanged.
+        /// </summary>
+        private void txt_Color_Click(object sender, EventArgs e)
+        {
+            dlg = new ColorDialog();
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                txt_Color.BackColor = dlg.Color;
+            }
+           
+        }
+        private void label5_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void txt_UnitY_TextChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void label3_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void cmb_Unit_SelectedIndexChanged(object sender, EventArgs e)
+        {
+
+        }
+
+     
+
+        private void groupBox2_Enter(object sender, EventArgs e)
+        {
+
+        }
+
+        private void label6_Click(object sender, EventArgs e)
+        {
+
+        }
+
+    }
+}

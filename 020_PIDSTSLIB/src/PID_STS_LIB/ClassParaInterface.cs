@@ -1,0 +1,24 @@
+using System.Windows.Forms;
+
+namespace PID_STS_LIB
+{
+    public class ClassParaInterface
+    {
+        public ushort AddressCodeHi;
+        public ushort AddressCodeLow;
+        public string name;
+        public string DataValue;
+        public Control BindCtl;
+
+        #region Fun
+        public ClassParaInterface(ushort addrHi, ushort addrLow, string RegName, Control BindingCtl)
+        {
+            AddressCodeHi = addrHi;
+            AddressCodeLow = addrLow;
+            name = RegName;
+            BindCtl = BindingCtl;
+            DataValue = "";
+        }
+        #endregion
+    }
+}

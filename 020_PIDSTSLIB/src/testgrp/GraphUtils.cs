@@ -1,0 +1,54 @@
+using System;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using Pid_IO_Parameters;
+using Pid_IO_Parameters.Properties;
+
+namespace testgrp
+{
+    public class GraphUtils : ClsPidIOParameters, IDisposable
+    {
+
+        int PID_IO_Key1;
+        string PID_IO_Name1;
+        public Form1 ObjfrmGraph;
+        public override int PID_IO_Key
+        {
+            get { return PID_IO_Key1; }
+            set { PID_IO_Key1= value; }
+        }
+        public override string PID_IO_Name
+        {
+            get { return PID_IO_Name1; }
+            set { PID_IO_Name1= value; }
+        }
+
+        public GraphUtils(List<ClsPidIOParameters> tempPid_IO_InputList)
+        {
+            ObjfrmGraph = new Form1(tempPid_IO_InputList);
+            ObjfrmGraph.interDisp += new Form1.interfaceDispos(ObjfrmGraph_interDisp);
+            
+        }
+
+        void ObjfrmGraph_interDisp()
+        {
+            Dispose();
+        }
+
+        public void Start()
+        {
+            ObjfrmGraph.Show();
+        }
+        public void Stop()
+        {
+            ObjfrmGraph.Show();
+        }
+
+        public override void Dispose()
+        {
+            ObjfrmGraph.Dispose();
+            ClsProfileManager.List_PID_IO_Graphs.Remove(this);
+        }
+    }
+
+}
