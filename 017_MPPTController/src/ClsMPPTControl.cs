@@ -286,21 +286,21 @@ namespace MPPTController
                 Un = double.Parse(Inout[(int)InputsIO.UnInit].ToString());
                 Un_Step = double.Parse(Inout[(int)InputsIO.UnStep].ToString());
 
-                ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.VsSource]).FindIOSCr();
-                ObjVsSource = ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.VsSource]).ObjScrCls;
-                VsIndex     = ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.VsSource]).Para_Index;
+                ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.Vs_Class]).FindIOSCr();
+                ObjVsSource = ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.Vs_Class]).ObjScrCls;
+                VsIndex     = ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.Vs_Class]).Para_Index;
                 
-                ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.IsSource]).FindIOSCr();
-                ObjIsSource = ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.IsSource]).ObjScrCls;
-                IsIndex     = ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.IsSource]).Para_Index;
+                ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.Is_Class]).FindIOSCr();
+                ObjIsSource = ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.Is_Class]).ObjScrCls;
+                IsIndex     = ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.Is_Class]).Para_Index;
 
-                ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.VbatSource]).FindIOSCr();
-                ObjVbatSource = ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.VbatSource]).ObjScrCls;
-                VbatIndex     = ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.VbatSource]).Para_Index;
+                ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.Vbat_Class]).FindIOSCr();
+                ObjVbatSource = ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.Vbat_Class]).ObjScrCls;
+                VbatIndex     = ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.Vbat_Class]).Para_Index;
 
-                ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.LSource]).FindIOSCr(); 
-                ObjLSource = ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.LSource]).ObjScrCls;
-                LIndex     = ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.LSource]).Para_Index;
+                ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.Lbat_Class]).FindIOSCr(); 
+                ObjLSource = ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.Lbat_Class]).ObjScrCls;
+                LIndex     = ((ClsMPPTCnf.ClsMPPTVSPSources)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.Lbat_Class]).Para_Index;
 
 
 
@@ -363,13 +363,13 @@ namespace MPPTController
                 Inout[(int)InputsIO.VL]   = (double)(ObjLSource.Inout)[LIndex];
                  
 
-                Inout[(int)InputsIO.Vs_actual]   = (double)(ObjVsSource.Inout)[VsIndex]       / 100.0 * (double)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.Vmax];
-                Inout[(int)InputsIO.Is_actual]   = (double)(ObjIsSource.Inout)[IsIndex]       / 100.0 * (double)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.Imax];
-                Inout[(int)InputsIO.Vbat_actual] = (double)(ObjVbatSource.Inout)[VbatIndex]     / 100.0 * (double)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.VMaxBat];
-                Inout[(int)InputsIO.VL_actual]   = (double)(ObjLSource.Inout)[LIndex]      / 100.0 * (double)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.VMaxLoad];
+                Inout[(int)InputsIO.Vs_actual]   = (double)(ObjVsSource.Inout)[VsIndex]       / 100.0 * (double)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.RESMaxVolt];
+                Inout[(int)InputsIO.Is_actual]   = (double)(ObjIsSource.Inout)[IsIndex]       / 100.0 * (double)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.RESMaxCurrent];
+                Inout[(int)InputsIO.Vbat_actual] = (double)(ObjVbatSource.Inout)[VbatIndex]     / 100.0 * (double)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.MaxbattVolt];
+                Inout[(int)InputsIO.VL_actual]   = (double)(ObjLSource.Inout)[LIndex]      / 100.0 * (double)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.MaxLoadVolt];
 
                 Inout[(int)InputsIO.Ps_actual] = (double)Inout[(int)InputsIO.Vs_actual] * (double)Inout[(int)InputsIO.Is_actual];
-                Inout[(int)InputsIO.Ps] = (double)Inout[(int)InputsIO.Ps_actual] * 100 / (double)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.Pmax];
+                Inout[(int)InputsIO.Ps] = (double)Inout[(int)InputsIO.Ps_actual] * 100 / (double)objSetting.Inout[(int)ClsMPPTCnf.InputsIO.RESMaxPower];
                 
 
 

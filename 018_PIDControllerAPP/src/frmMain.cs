@@ -1,7 +1,7 @@
 #region using statement.
 using Modbus_Lib;
 using PID_Controller;
-using PID_Controller.ClsPidCnf;
+using static PID_Controller.ClsPidCnf;
 using UsbLibrary;
 using XYGraph;
 using Pid_IO_Parameters;
@@ -35,7 +35,7 @@ namespace PID_ControllerAPP
         #region Variables Declaration...
         private const int WM_HOTKEY = 0x312;
         private Timer tmrMenuUpdater;
-        USBI2C usb;
+        USBSERIAL usb;
 
         ClsIO pClsIO;
 
@@ -373,7 +373,7 @@ namespace PID_ControllerAPP
             ClsProfileManager.SetProfile(this);
             this.MdiChildActivate += new EventHandler(FrmMain_MdiChildActivate);
             ClsProfileManager.semaphor = new System.Threading.Semaphore(1, 1);
-            usb = new USBI2C(USBPort, pClsIO.LstICs);
+            usb = new USBSERIAL(USBPort, pClsIO.LstICs);
             if (bUsbSerial)
             {
                 ClsIOProcess.OnStationData += new EventHandler(ClsIOProcess_OnStationData);

@@ -213,20 +213,20 @@ namespace PID_Controller
 
             try
             {
-                ((ClsPidCnf.ClsMVSPSources)((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.MVSCr]).FindIOSCr();
-                ObjCnSource = ((ClsPidCnf.ClsMVSPSources)((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.MVSCr]).ObjScrCls;
-                CnIndex = ((ClsPidCnf.ClsMVSPSources)((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.MVSCr]).Para_Index;
+                ((ClsPidCnf.ClsMVSPSources)((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.Cn_Class]).FindIOSCr();
+                ObjCnSource = ((ClsPidCnf.ClsMVSPSources)((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.Cn_Class]).ObjScrCls;
+                CnIndex = ((ClsPidCnf.ClsMVSPSources)((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.Cn_Class]).Para_Index;
 
-                ((ClsPidCnf.ClsMVSPSources)((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.SPSCr]).FindIOSCr();
-                ObjRnSource = ((ClsPidCnf.ClsMVSPSources)((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.SPSCr]).ObjScrCls;
-                RnIndex = ((ClsPidCnf.ClsMVSPSources)((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.SPSCr]).Para_Index;
+                ((ClsPidCnf.ClsMVSPSources)((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.Rn_Class]).FindIOSCr();
+                ObjRnSource = ((ClsPidCnf.ClsMVSPSources)((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.Rn_Class]).ObjScrCls;
+                RnIndex = ((ClsPidCnf.ClsMVSPSources)((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.Rn_Class]).Para_Index;
 
             }
             catch (Exception) { MessageBox.Show("Please Set Setvalue Source and MeasuredValue Source in configuration Window"); }
 
             S = (int)Inout[(int)InputsIO.Action] == 0 ? -1 : 1;
             tEvents.Interval = (double)inout[(int)InputsIO.Ts] * 1000;
-            double e12 = (double)(((object[])ObjRnSource.Inout)[RnIndex]) * double.Parse(((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.DB].ToString());
+            double e12 = (double)(((object[])ObjRnSource.Inout)[RnIndex]) * double.Parse(((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.Ratiofactor].ToString());
             if (objSetting.objIpMode != null)
                 objSetting.objIpMode.CalcErrLmt((float)e12);
 
@@ -266,7 +266,7 @@ namespace PID_Controller
                 int Gscdcntrl = 0;
                 //used for values from Config Setting
                 inout[(int)InputsIO.MV] = ((object[])ObjCnSource.Inout)[CnIndex];
-                inout[(int)InputsIO.SP] = (double)(((object[])ObjRnSource.Inout)[RnIndex]) * double.Parse(((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.DB].ToString());
+                inout[(int)InputsIO.SP] = (double)(((object[])ObjRnSource.Inout)[RnIndex]) * double.Parse(((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.Ratiofactor].ToString());
 
 
                 if (ObjCnSource.GetType() == typeof(ClsIO))

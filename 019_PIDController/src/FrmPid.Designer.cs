@@ -89,7 +89,6 @@ namespace PID_Controller
             this.zg1.ScrollMinX = 0D;
             this.zg1.ScrollMinY = 0D;
             this.zg1.ScrollMinY2 = 0D;
-            this.zg1.SelectedXYCur = 0;
             this.zg1.Size = new System.Drawing.Size(204, 144);
             this.zg1.TabIndex = 1;
             // 

@@ -18,7 +18,8 @@ using System.Xml.Serialization;
 using System.Drawing.Imaging;
 using System.Collections.Generic;
 using ZedGraph;
-using PID_RALRANOR_LIB;
+using PID_STS_LIB;
+using FuzzyControl;
 
 namespace PID_Controller
 {
@@ -76,6 +77,11 @@ namespace PID_Controller
         public delegate void interfaceDispos();
         public FrmPid()
         {
+        }
+        public FrmPid(ClsPID pid)
+        {
+            InitializeComponent();
+            cPID = pid;
         }
         /// <summary>
         /// Forwards the controller's IO event to the redraw path with null arguments, which

@@ -1,10 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Pid_IO_Parameters_Lib;
-using IO;
-using Core.DataBufferLocal;
-using Pid_IO_Parameters_Lib.Config;
+using PID_STS_LIB;
 
 namespace PID_Controller
 {

@@ -40,7 +40,7 @@ namespace RuntimeCalc
             compilerparams.GenerateInMemory = true;
             compilerparams.CompilerOptions = "/optimize";
             compilerparams.GenerateExecutable = false;
-            compilerparams.ReferencedAssemblies.Add("system.dll");
+            compilerparams.ReferencedAssemblies.Add("System.dll");
             
             CompilerResults results = compiler.CompileAssemblyFromSource(compilerparams, source);
             if (results.Errors.Count == 0 && results.CompiledAssembly != null)

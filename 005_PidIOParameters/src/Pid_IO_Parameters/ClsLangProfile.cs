@@ -4,7 +4,7 @@
  * name, a control name and replacement text. SetActiveProfile walks a live control tree and
  * applies the matching entries. FormLangProfile lists the open forms, shows the Labels of the
  * chosen one in a grid, collects the typed translations into a profile, and writes the whole
- * profile list to Profile.Xml beside the executable, where ClsProfileManager.LoadSetProfile reads
+ * profile list to Profile.xml beside the executable, where ClsProfileManager.LoadSetProfile reads
  * it back.
  */
 using System;
@@ -209,7 +209,7 @@ namespace Pid_IO_Parameters
         {
             try
             {
-                TextWriter tw = new StreamWriter(Application.StartupPath + "\\Profile.Xml");
+                TextWriter tw = new StreamWriter(Application.StartupPath + "\\Profile.xml");
                 XmlSerializer xs = new XmlSerializer(typeof(List<ClassLaguageProfile>));
                 xs.Serialize(tw, LstProfile);
                 tw.Close();

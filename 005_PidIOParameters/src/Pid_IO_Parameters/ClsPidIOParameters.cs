@@ -109,14 +109,14 @@ namespace Pid_IO_Parameters
     {
         double[] _arg;
         /// <summary>
-        /// Values starts as ten zeros unless the setter replaces it.
+        /// arg starts as ten zeros unless the setter replaces it.
         /// </summary>
         public DeviceIOEventArgs()
         {
-            this.Values = new double[10];
+            this.arg = new double[10];
         }
 
-        public double[] Values
+        public double[] arg
         {
             get { return _arg; }
             set { _arg = value; }

@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using STS_Tools;
-using STS_View;
 
 namespace FuzzyControl
 {

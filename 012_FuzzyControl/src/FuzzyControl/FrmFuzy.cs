@@ -43,6 +43,10 @@ namespace FuzzyControl
             InitializeComponent();
             
         }
+        public FrmFuzy(ClsFuzzyControl pid) : this()
+        {
+            cPID = pid;
+        }
         private void cPID_IOEvent(object sender, System.EventArgs e)
         {
             cPID_OnPidEvent(null, null);
@@ -156,12 +160,12 @@ namespace FuzzyControl
         }
         private void SetAdressToClts()
         {
-            numericUpDnumUpDwnMvdz.Tag = (int)ClsFuzzyControl.InputsIO.Mvdz;
+            numericUpDnumUpDwnMvdz.Tag = (int)ClsFuzzyControl.InputsIO.MVdz;
             numUpDwnRn.Tag = (int)ClsFuzzyControl.InputsIO.SP;
             numUpDwnEz.Tag = (int)ClsFuzzyControl.InputsIO.Ez;
             numUpDwnTs.Tag = (int)ClsFuzzyControl.InputsIO.Ts;
-            numUpDwnOPLow.Tag = (int)ClsFuzzyControl.InputsIO.Lower_outPutLim;
-            numUpDwnOPHi.Tag = (int)ClsFuzzyControl.InputsIO.Upper_outPutLim;
+            numUpDwnOPLow.Tag = (int)ClsFuzzyControl.InputsIO.OPLowLimit;
+            numUpDwnOPHi.Tag = (int)ClsFuzzyControl.InputsIO.OPupLimit;
             cmboAction.Tag = (int)ClsFuzzyControl.InputsIO.Action;
         }
 

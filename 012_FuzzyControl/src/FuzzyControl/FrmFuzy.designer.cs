@@ -82,7 +82,6 @@ namespace FuzzyControl
             this.zg1.ScrollMinX = 0;
             this.zg1.ScrollMinY = 0;
             this.zg1.ScrollMinY2 = 0;
-            this.zg1.SelectedXYCur = 0;
             this.zg1.Size = new System.Drawing.Size(204, 144);
             this.zg1.TabIndex = 1;
             // 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using ZedGraph;
 using GlobalClasses;
-using IOLib;
 using GraphUtility;
 
 namespace GraphUtility

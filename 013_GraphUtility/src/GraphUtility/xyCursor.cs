@@ -6,9 +6,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using GlobalClasses;
-using IOLib;
 using System.Data.SqlClient;
-using MSWord = Microsoft.Office.Interop.Word;
 
 namespace GraphUtility
 {

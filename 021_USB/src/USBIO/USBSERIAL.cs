@@ -348,38 +348,38 @@ namespace USBIO
             byte b1 = (byte)DIO.DIO_Data;
             switch (DIO.oDIOS)
             {
-                case DIOPara.DIOS.writeDio:
+                case DIOPara.DIOS.WriteDIOBit:
                     BufferDIOWrite[i++] = b1;
                     this.BufferDIOWrite.CopyTo(SendBuffer, 0);
                     break;
-                case DIOPara.DIOS.writeDio0To15:
+                case DIOPara.DIOS.WriteDIOBit0TO15:
                     BufferDIOBitWrite0to15[i++] = b1;
                     this.BufferDIOBitWrite0to15.CopyTo(SendBuffer, 0);
                     break;
-                case DIOPara.DIOS.writeDio16To31:
+                case DIOPara.DIOS.WriteDIOBit16TO31:
                     BufferDIOBitWrite16to31[i++] = b1;
                     this.BufferDIOBitWrite16to31.CopyTo(SendBuffer, 0);
                     break;
-                case DIOPara.DIOS.writeDio32To47:
+                case DIOPara.DIOS.WriteDIOBit32TO47:
                     //Write 32 To 47
                     break;
-                case DIOPara.DIOS.writeDio48To63:
+                case DIOPara.DIOS.WriteDIOBit48TO63:
                     //Write 48 to 63
                     break;
 
-                case DIOPara.DIOS.readDio:
+                case DIOPara.DIOS.ReadDIOBit:
                     this.BufferDIORead.CopyTo(SendBuffer, 0);
                     break;
-                case DIOPara.DIOS.readDio0To15:
+                case DIOPara.DIOS.ReadDIOBit0TO15:
                     this.BufferDIOBitRead0to15.CopyTo(SendBuffer, 0);
                     break;
-                case DIOPara.DIOS.readDio16To31:
+                case DIOPara.DIOS.ReadDIOBit16TO31:
                     this.BufferDIOBitRead16to31.CopyTo(SendBuffer, 0);
                     break;
-                case DIOPara.DIOS.readDio32To47:
+                case DIOPara.DIOS.ReadDIOBit32TO47:
                     //read 32 to 47
                     break;
-                case DIOPara.DIOS.readDio48To63:
+                case DIOPara.DIOS.ReadDIOBit48TO63:
                     //Read 48 To 63
                     break;
             }

@@ -2,15 +2,16 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Pid_IO_Parameters;
-using Pid_IO_Parameters.Properties;
+using System.Xml.Serialization;
 
-namespace testgrp
+namespace XYGraph
 {
-    public class GraphUtils : ClsPidIOParameters, IDisposable
+    public class GraphUtilsXY : ClsPidIOParameters, IDisposable
     {
 
         int PID_IO_Key1;
         string PID_IO_Name1;
+        [XmlIgnore]
         public Form1 ObjfrmGraph;
         public override int PID_IO_Key
         {
@@ -23,7 +24,9 @@ namespace testgrp
             set { PID_IO_Name1= value; }
         }
 
-        public GraphUtils(List<ClsPidIOParameters> tempPid_IO_InputList)
+        public GraphUtilsXY() { }
+
+        public GraphUtilsXY(List<ClsPidIOParameters> tempPid_IO_InputList)
         {
             ObjfrmGraph = new Form1(tempPid_IO_InputList);
             ObjfrmGraph.interDisp += new Form1.interfaceDispos(ObjfrmGraph_interDisp);
@@ -35,8 +38,14 @@ namespace testgrp
             Dispose();
         }
 
-        public void Start()
+        public void Start(Form Mdi)
         {
+            if (ObjfrmGraph == null || ObjfrmGraph.IsDisposed)
+            {
+                ObjfrmGraph = new Form1(ClsProfileManager.List_PID_IO_Graphs);
+                ObjfrmGraph.interDisp += new Form1.interfaceDispos(ObjfrmGraph_interDisp);
+                ObjfrmGraph.MdiParent = Mdi;
+            }
             ObjfrmGraph.Show();
         }
         public void Stop()
@@ -46,7 +55,8 @@ namespace testgrp
 
         public override void Dispose()
         {
-            ObjfrmGraph.Dispose();
+            if (ObjfrmGraph != null)
+                ObjfrmGraph.Dispose();
             ClsProfileManager.List_PID_IO_Graphs.Remove(this);
         }
     }
