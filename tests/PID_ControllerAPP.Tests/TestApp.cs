@@ -5,6 +5,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PID_ControllerAPP.Tests
 {
     /// <summary>Runs a test body on an STA thread, in the test's output folder with no saved state.</summary>
