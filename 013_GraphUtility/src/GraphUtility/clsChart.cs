@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Xml.Serialization;
 using ZedGraph;
 
 namespace GraphUtility
@@ -25,6 +26,7 @@ namespace GraphUtility
         public string ioYParaName { get; set; }
 
         private object ioXObject;
+        [XmlIgnore]
         public object IoXObject
         {
             get { return ioXObject; }
@@ -32,12 +34,14 @@ namespace GraphUtility
         }
 
         private object ioYObject;
+        [XmlIgnore]
         public object IoYObject
         {
             get { return ioYObject; }
             set { ioYObject = value; }
         }
 
+        [XmlIgnore]
         public IPointListEdit PtList
         {
             get { return ptList; }
@@ -110,10 +114,18 @@ namespace GraphUtility
             set { input_classObject_Y = value; }
         }
 
+        [XmlIgnore]
         public Color ChartColor
         {
             get { return chartColor; }
             set { chartColor = value; }
+        }
+
+        // Color keeps no settable members, so the XML keeps the colour as ARGB.
+        public int ChartColorArgb
+        {
+            get { return chartColor.ToArgb(); }
+            set { chartColor = Color.FromArgb(value); }
         }
 
         public clsChart()

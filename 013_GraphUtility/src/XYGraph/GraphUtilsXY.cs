@@ -13,6 +13,8 @@ namespace XYGraph
         string PID_IO_Name1;
         [XmlIgnore]
         public Form1 ObjfrmGraph;
+        // The graph's settings: kept here so that they are saved and restored with the block.
+        public GraphUtility.clsGraph GraphSetting = new GraphUtility.clsGraph { IsXTgraph = true };
         public override int PID_IO_Key
         {
             get { return PID_IO_Key1; }
@@ -29,6 +31,7 @@ namespace XYGraph
         public GraphUtilsXY(List<ClsPidIOParameters> tempPid_IO_InputList)
         {
             ObjfrmGraph = new Form1(tempPid_IO_InputList);
+            ObjfrmGraph.objGraph = GraphSetting;
             ObjfrmGraph.interDisp += new Form1.interfaceDispos(ObjfrmGraph_interDisp);
             
         }
@@ -43,6 +46,7 @@ namespace XYGraph
             if (ObjfrmGraph == null || ObjfrmGraph.IsDisposed)
             {
                 ObjfrmGraph = new Form1(ClsProfileManager.List_PID_IO_Graphs);
+                ObjfrmGraph.objGraph = GraphSetting;
                 ObjfrmGraph.interDisp += new Form1.interfaceDispos(ObjfrmGraph_interDisp);
                 ObjfrmGraph.MdiParent = Mdi;
             }
