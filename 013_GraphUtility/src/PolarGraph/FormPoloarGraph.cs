@@ -40,7 +40,9 @@ namespace PolarGraph
         private void FormPoloarGraph_FormClosed(object sender, FormClosedEventArgs e)
         {
             tmrStep.Stop();
-            ((ClsIO)ClsProfileManager.List_PID_IO_Graphs[0]).tEvents.Enabled = true;
+            // When FrmMain closes, its blocks are gone before this form closes.
+            if (ClsProfileManager.List_PID_IO_Graphs.Count > 0)
+                ((ClsIO)ClsProfileManager.List_PID_IO_Graphs[0]).tEvents.Enabled = true;
         }
 
         private void btnStart_Click(object sender, EventArgs e)
