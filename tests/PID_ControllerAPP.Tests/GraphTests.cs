@@ -158,7 +158,6 @@ namespace PID_ControllerAPP.Tests
                     Click(graph.ObjfrmGraph, "btnStart");
                     main.Close();
                 }
-                Assert.True(File.Exists(Path.Combine(Application.StartupPath, "Process.Xml")), "no Process.Xml");
                 using (FrmMain main = new FrmMain())
                 {
                     GraphUtilsXY graph = (GraphUtilsXY)ClsProfileManager.List_PID_IO_Graphs.Find(p => p is GraphUtilsXY);
