@@ -8,6 +8,7 @@ namespace IO_Plugin
     [Serializable()]
     public class ClsFileIODevice : Pid_IO_Parameters.ClsPidIOParameters, IDisposable
     {
+        [System.Xml.Serialization.XmlIgnore]
         public Pid_IO_Parameters.INPSCRS oINPSCRS;
         private object[] inout;
         private Form ParentForm;
@@ -135,7 +136,7 @@ namespace IO_Plugin
 
                 for (int i = 0; i <= sdata.GetUpperBound(0); i++)
                 {
-                    if (i > sdata.GetUpperBound(0))
+                    if (i > inout.GetUpperBound(0))
                     {
                         break;
                     }

@@ -323,7 +323,13 @@ namespace IO_Plugin
             private void FG_Ticks_Elapsed(object sender, ElapsedEventArgs e)
             {
                 FreqGenrator();
-                OnIOEvent();
+                if (IOEvent != null)
+                {
+                    foreach (EventHandler s in IOEvent.GetInvocationList())
+                    {
+                        s.BeginInvoke(this, null, null, null);
+                    }
+                }
             }
 
             void delay()
