@@ -228,9 +228,10 @@ namespace IO_Plugin
             this.MaximizeBox = false;
             this.Name = "FrmFGCnf";
             this.Text = "Function Generator";
-            this.Activated += new System.EventHandler(this.FrmFGCnf_Activated);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmFGCnf_FormClosing);
             this.Load += new System.EventHandler(this.FrmFGCnf_Load);
+            this.Resize += new System.EventHandler(this.FrmFGCnf_Resize);
+            this.LocationChanged += new System.EventHandler(this.FrmFGCnf_LocationChanged);
             this.grpSettings.ResumeLayout(false);
             this.grpSettings.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudAmpli)).EndInit();

@@ -16,6 +16,7 @@ namespace IO_Plugin
     {
         public System.Timers.Timer tm;
         FuncGenrator objFG;
+        System.Drawing.Rectangle normalBounds;
 
         public FrmFGCnf(FuncGenrator objFG)
         {
@@ -26,6 +27,7 @@ namespace IO_Plugin
 
         private void FrmFGCnf_Load(object sender, EventArgs e)
         {
+            normalBounds = Bounds;
             cmbType.SelectedIndex = (int)objFG.FGtype;
             SetValue(nudAmpli, objFG.Ampli);
             SetValue(nudFreq, objFG.Freq);
@@ -72,11 +74,25 @@ namespace IO_Plugin
         {
             object value = objFG.Inout == null ? null : objFG.Inout[(int)FuncGenrator.InputsIO.FG_Output];
             lblValue.Text = value is double ? ((double)value).ToString("0.00") : "-";
+            string title = "Function Generator " + objFG.PID_IO_Name;
+            if (Text != title)
+                Text = title;
         }
 
-        private void FrmFGCnf_Activated(object sender, EventArgs e)
+        /// <summary>
+        /// Mono gives a minimised MDI child back with its minimised bounds when it is set to Normal
+        /// again; the window is fixed in size, so Normal puts its last normal bounds back.
+        /// </summary>
+        private void FrmFGCnf_Resize(object sender, EventArgs e)
         {
-            Text = "Function Generator " + objFG.PID_IO_Name;
+            if (WindowState == FormWindowState.Normal && !normalBounds.IsEmpty && Size != normalBounds.Size)
+                Bounds = normalBounds;
+        }
+
+        private void FrmFGCnf_LocationChanged(object sender, EventArgs e)
+        {
+            if (WindowState == FormWindowState.Normal && Size == normalBounds.Size)
+                normalBounds = Bounds;
         }
 
         private void FrmFGCnf_FormClosing(object sender, FormClosingEventArgs e)

@@ -337,7 +337,7 @@ namespace IO_Plugin
                 DateTime dtStop = DateTime.Now.AddMilliseconds(m_Ts * 1000);
                 while (dtStop > DateTime.Now)
                 {
-                    Application.DoEvents();
+                    Thread.Sleep(1);
                 }
             }
             #endregion
@@ -359,6 +359,7 @@ namespace IO_Plugin
             {
                 if (OnFGSample != null)
                     OnFGSample = null;
+                IsStop = true;
                 FG_Ticks.Enabled = false;
                 if (objFG != null)
                     objFG.Dispose();

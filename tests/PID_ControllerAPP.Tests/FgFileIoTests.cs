@@ -137,6 +137,30 @@ namespace PID_ControllerAPP.Tests
         }
 
         [Fact]
+        public void ClosingARunningFgStopsIt()
+        {
+            TestApp.Run(() =>
+            {
+                using (Form mdi = NewMdi())
+                {
+                    ClsProfileManager.List_PID_IO_Graphs = new List<ClsPidIOParameters>();
+                    FuncGenrator fg = new FuncGenrator(1, mdi);
+                    ClsProfileManager.List_PID_IO_Graphs.Add(fg);
+                    int events = 0;
+                    fg.IOEvent += (s, e) => Interlocked.Increment(ref events);
+                    fg.SetFG(0.02, 50);
+                    WaitFor(() => events >= 1);
+                    fg.Dispose();
+                    Thread.Sleep(100);
+                    int after = events;
+                    Thread.Sleep(200);
+                    Assert.Equal(after, events);
+                    Assert.Empty(ClsProfileManager.List_PID_IO_Graphs);
+                }
+            });
+        }
+
+        [Fact]
         public void FileIoStartedFromItsFormReplaysTheFileLineByLineAndStopsAtTheEnd()
         {
             string csv = TempCsv("a,b,c,d", "1,2,3,4", "5.5,6,7,8");
