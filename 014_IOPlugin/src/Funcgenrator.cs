@@ -323,7 +323,13 @@ namespace IO_Plugin
             private void FG_Ticks_Elapsed(object sender, ElapsedEventArgs e)
             {
                 FreqGenrator();
-                OnIOEvent();
+                if (IOEvent != null)
+                {
+                    foreach (EventHandler s in IOEvent.GetInvocationList())
+                    {
+                        s.BeginInvoke(this, null, null, null);
+                    }
+                }
             }
 
             void delay()
@@ -331,7 +337,7 @@ namespace IO_Plugin
                 DateTime dtStop = DateTime.Now.AddMilliseconds(m_Ts * 1000);
                 while (dtStop > DateTime.Now)
                 {
-                    Application.DoEvents();
+                    Thread.Sleep(1);
                 }
             }
             #endregion
@@ -353,6 +359,7 @@ namespace IO_Plugin
             {
                 if (OnFGSample != null)
                     OnFGSample = null;
+                IsStop = true;
                 FG_Ticks.Enabled = false;
                 if (objFG != null)
                     objFG.Dispose();
