@@ -120,7 +120,7 @@ V3_15_Harmonic,
             m_Ts = 1.0F;
             inout = new object[126];
             for (int iloop = 0; iloop < 126; iloop++)
-                inout[iloop] = 0;
+                inout[iloop] = 0.0;
         }
 
         //Property
@@ -143,7 +143,7 @@ V3_15_Harmonic,
 
             for (int iloop = 0; iloop < 126; iloop++)
             {
-                inout[iloop] = 0;
+                inout[iloop] = 0.0;
                 
             }
 
@@ -209,6 +209,10 @@ V3_15_Harmonic,
         {
             if (objFG != null)
                 objFG.Dispose();
+
+            ClsPidIOParameters com = ClsProfileManager.List_PID_IO_Graphs.Find(p => p is ClsModSerial);
+            if (com != null)
+                com.IOEvent -= new EventHandler(Modbus_Control_IOEvent);
 
             ClsProfileManager.List_PID_IO_Graphs.Remove(this);
 
