@@ -51,7 +51,7 @@ namespace Modbus_STS
             this.pnlDevice.Controls.Add(this.lblStatus);
             this.pnlDevice.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlDevice.Name = "pnlDevice";
-            this.pnlDevice.Size = new System.Drawing.Size(860, 66);
+            this.pnlDevice.Size = new System.Drawing.Size(860, 80);
             this.pnlDevice.TabIndex = 0;
             // 
             // lblPort
