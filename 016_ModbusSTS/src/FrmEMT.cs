@@ -130,8 +130,6 @@ namespace Modbus_STS
         private void ShowValues(string status)
         {
             lblStatus.Text = status;
-            btnStart.Enabled = objModbusLib.isStop;
-            btnStop.Enabled = !objModbusLib.isStop;
             for (int i = 0; i < lstMap.Count; i++)
             {
                 string value = Convert.ToDouble(objModbusLib.Inout[i]).ToString("0.####");
