@@ -16,8 +16,13 @@ namespace PID_ControllerAPP.Tests
         {
             Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
             Directory.SetCurrentDirectory(Application.StartupPath);
+            // The program names its files StartupPath + "\\" + name: delete them under both spellings
+            // (with and without MONO_IOMAP).
             foreach (string f in new[] { "Process.Xml", "Profile.xml", "PortCnf.Xml" })
+            {
                 File.Delete(Path.Combine(Application.StartupPath, f));
+                File.Delete(Application.StartupPath + "\\" + f);
+            }
             Exception error = null;
             Thread t = new Thread(() =>
             {
