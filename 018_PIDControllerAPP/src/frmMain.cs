@@ -201,7 +201,7 @@ namespace PID_ControllerAPP
                 startToolStripMenuItem_Click(null, null);
         }
 
-        private bool IsStop = false;
+        private bool IsStop = true;
 
         void tIO_StartAdcDac(bool ReadMode, bool startStop)
         {
@@ -293,7 +293,7 @@ namespace PID_ControllerAPP
                         IsStop = true;
                         return;
                     }
-                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(1);
                     System.Threading.Thread.Sleep(1);
                     if (ClsProfileManager.List_PID_IO_Graphs.Count == 0)
                     {
@@ -645,7 +645,7 @@ namespace PID_ControllerAPP
             presenttime = DateTime.Now.AddMilliseconds(temp);
             while (presenttime > System.DateTime.Now)
             {
-                Application.DoEvents();
+                System.Threading.Thread.Sleep(1);
             }
         }
 
@@ -743,7 +743,7 @@ namespace PID_ControllerAPP
                     }
                 case 178:
                     {
-                        this.toolStriplblMsg.Text = "USB Serial Device Connected..";
+                        this.toolStriplblMsg.Text = bUsbSerial ? "USB Serial Device Connected.." : "USB IO Device Connected..";
                         this.toolButtonConState.Image = PID_ControllerAPP.Properties.Resources.green_bl;
                         if (args.data[2] != 0)
                             this.toolStriplblMsg.Text = "Device Not Connected..";
@@ -953,7 +953,8 @@ namespace PID_ControllerAPP
 
         void pClsIO_IOEvent(object sender, EventArgs e)
         {
-            toolStripLabelData.Text = Double.Parse(((object[])ClsProfileManager.List_PID_IO_Graphs[0].Inout)[0].ToString()).ToString("0.000");
+            BeginInvoke((MethodInvoker)(() =>
+            toolStripLabelData.Text = Double.Parse(((object[])ClsProfileManager.List_PID_IO_Graphs[0].Inout)[0].ToString()).ToString("0.000")));
         }
 
         #endregion

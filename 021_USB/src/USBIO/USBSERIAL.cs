@@ -108,7 +108,16 @@ namespace USBIO
             OutputPacketBuffer[ind++] = 0x02;
             OutputPacketBuffer[ind++] = 0x03;
             OutputPacketBuffer[4] = 0x03;
-            ClsIOProcess.SendOP(OutputPacketBuffer);
+            if (USBPort != null)
+                SendHid(OutputPacketBuffer);
+            else
+                ClsIOProcess.SendOP(OutputPacketBuffer);
+        }
+
+        void SendHid(byte[] buffer)
+        {
+            if (USBPort.SpecifiedDevice != null)
+                USBPort.SpecifiedDevice.SendData(buffer);
         }
 
         public void SendStatus_ResetCommand(byte HostStatus, byte Reset)
@@ -131,6 +140,11 @@ namespace USBIO
                 OutputPacketBuffer[6] = 0x01;
             else
                 OutputPacketBuffer[6] = 0x00;
+            if (USBPort != null)
+            {
+                SendHid(OutputPacketBuffer);
+                return;
+            }
             ClsIOProcess.oclsCommunication.SpDia.DiscardInBuffer();
             ClsIOProcess.SendOP(OutputPacketBuffer);
 
