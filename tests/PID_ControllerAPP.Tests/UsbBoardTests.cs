@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using IO_Plugin;
+using Pid_IO_Parameters;
+using PID_ControllerAPP;
+using STS_Modbus;
+using UsbLibrary;
+using USBIO;
+using Xunit;
+
+namespace PID_ControllerAPP.Tests
+{
+    [Collection("UI")]
+    public class UsbBoardTests
+    {
+        /// <summary>TestApp.Run, with no Process.Xml before or after where FrmMain keeps it when MONO_IOMAP is not in force.</summary>
+        static void Run(Action body)
+        {
+            TestApp.Run(() =>
+            {
+                string saved = Application.StartupPath + "\\Process.Xml";
+                File.Delete(saved);
+                try { body(); }
+                finally { File.Delete(saved); }
+            });
+        }
+
+        static bool WaitFor(Func<bool> done, double seconds)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.Elapsed.TotalSeconds < seconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(5);
+            }
+            return done();
+        }
+
+        [Fact]
+        public void QueuedDacValueComesBackOnItsAdcChannel()
+        {
+            Run(() =>
+            {
+                using (FrmMain main = new FrmMain())
+                {
+                    main.Show();
+                    ClsIO io = (ClsIO)ClsProfileManager.List_PID_IO_Graphs[0];
+                    int events = 0;
+                    io.IOEvent += (s, e) => events++;
+                    io.EnqueDAC(new DACPara(2, 50));
+                    double expected = (int)(50 * 255 / 100.0) * 100.0 / 255.0;
+                    Assert.True(WaitFor(() => (double)io.Inout[2] == expected && events > 0, 8),
+                        "ADC channel 2 reads " + io.Inout[2]);
+                    Assert.Equal(0d, (double)io.Inout[0]);
+                    main.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void SettingsDialogActiveBoardsSetTheChannelCountAfterRestart()
+        {
+            Run(() =>
+            {
+                using (FrmMain main = new FrmMain())
+                {
+                    main.Show();
+                    using (FrmI2cConfig dlg = new FrmI2cConfig())
+                    {
+                        dlg.Show();
+                        CheckBox board2 = dlg.Controls.Find("tblBoards", false)[0].Controls.OfType<CheckBox>().First(c => c.Text == "I2C board 2");
+                        board2.Checked = true;
+                        dlg.AcceptButton.PerformClick();
+                        Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                    }
+                    main.Close();
+                }
+                using (FrmMain main = new FrmMain())
+                {
+                    ClsIO io = (ClsIO)ClsProfileManager.List_PID_IO_Graphs[0];
+                    Assert.True(io.LstICs[1].Active);
+                    Assert.Equal(8, io.NoChannels);
+                    main.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void StatusReplyOfSuccessConfiguresTheHidBoard()
+        {
+            TestApp.Run(() =>
+            {
+                using (Form window = new Form())
+                using (UsbHidPort port = new UsbHidPort { VendorId = 1240, ProductId = 63 })
+                {
+                    port.RegisterHandle(window.Handle);
+                    port.CheckDevicePresent();
+                    USBSERIAL usb = new USBSERIAL(port, new List<I2c> { new I2c(true, 0x20) });
+                    byte[] status = new byte[65];
+                    status[1] = 0xB1;
+                    status[3] = 1;
+                    status[5] = status[9] = status[13] = 0xFF;
+                    usb.ErroPromts(status);
+                    Assert.Equal("Connection succeded, Device ready, Device was not reset", usb.a);
+                    byte[] reply = new byte[65];
+                    port.SpecifiedDevice.m_oFile.Read(reply, 0, 65);
+                    Assert.Equal(0xB2, reply[1]);
+                    Assert.Equal(0, reply[2]);
+                }
+            });
+        }
+
+        [Theory]
+        [InlineData(0x91, 0x05, "I2C Timeout error")]
+        [InlineData(0x91, 0x02, "ADC Error in number of channels")]
+        [InlineData(0x92, 0x03, "DAC error in number of bytes to write (> 50)")]
+        [InlineData(0x92, 0x05, "Error - DAC ")]
+        [InlineData(0xB2, 0x01, "Invalid response received from device")]
+        [InlineData(0x91, 0x00, "")]
+        public void ErrorCodesOfRepliesAreReported(byte command, byte status, string message)
+        {
+            USBSERIAL usb = new USBSERIAL(new List<I2c> { new I2c(true, 0x20) });
+            byte[] reply = new byte[65];
+            reply[1] = command;
+            reply[2] = status;
+            usb.ErroPromts(reply);
+            Assert.Equal(message, usb.a);
+        }
+    }
+}
