@@ -288,7 +288,7 @@ namespace CommInterface
         }
         public void Read(object sender, DoWorkEventArgs e)
         {
-            while (true)
+            while (!isStop)
             {
                 List<byte> buff2 = new List<byte>();
                 Thread.Sleep(1);
@@ -304,12 +304,12 @@ namespace CommInterface
                         catch (Exception  ex)
                         { }
                     }
-                    while (!dd.Contains("ATPL"));
+                    while (!dd.Contains("ATPL") && !isStop);
                     connected = true;
                 }
                 else
                 {
-                    while (buff2.Count < cnd)
+                    while (buff2.Count < cnd && !isStop)
                     {
                         try
                         {

@@ -82,6 +82,7 @@ namespace CommInterface
 
         public static void Close()
         {
+            isStop = true;
             oclsCommunication.SpDia.Close();
            
         }

@@ -56,7 +56,7 @@ namespace STS_Modbus
             this.chkHiIOMode.Location = new System.Drawing.Point(12, 280);
             this.chkHiIOMode.Name = "chkHiIOMode";
             this.chkHiIOMode.TabIndex = 1;
-            this.chkHiIOMode.Text = "Hi IO mode (CH0 repeated)";
+            this.chkHiIOMode.Text = "Hi IO mode";
             // 
             // chkUsbSerial
             // 

@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Serialization;
+using CommInterface;
 using IO_Plugin;
 using Pid_IO_Parameters;
 using PID_ControllerAPP;
@@ -129,6 +133,88 @@ namespace PID_ControllerAPP.Tests
             reply[2] = status;
             usb.ErroPromts(reply);
             Assert.Equal(message, usb.a);
+        }
+
+        /// <summary>
+        /// Mono's SerialPort opens a pseudo-terminal only with stubs/PtyShim preloaded: without it, this
+        /// test builds the shim and runs itself again in a test host that has it.
+        /// </summary>
+        [Fact]
+        public void SerialBoardDeliversAnAdcReport()
+        {
+            if (!File.ReadAllText("/proc/self/maps").Contains("ptyshim.so"))
+            {
+                string testDll = new Uri(typeof(UsbBoardTests).Assembly.CodeBase).LocalPath;
+                string root = Path.GetDirectoryName(testDll);
+                while (!File.Exists(Path.Combine(root, "stubs/PtyShim/ptyshim.c")))
+                    root = Path.GetDirectoryName(root);
+                string shim = Path.Combine(Path.GetDirectoryName(testDll), "ptyshim.so");
+                Assert.Equal("", Run("gcc", $"-shared -fPIC -o \"{shim}\" \"{root}/stubs/PtyShim/ptyshim.c\" -ldl", null, 30, out int gccExit));
+                string output = Run("dotnet", $"vstest \"{testDll}\" --TestCaseFilter:FullyQualifiedName={typeof(UsbBoardTests).FullName}.{nameof(SerialBoardDeliversAnAdcReport)}", shim, 90, out int exit);
+                Assert.True(exit == 0 && output.Contains("Passed:     1"), output);
+                return;
+            }
+
+            string dir = Path.Combine(Path.GetTempPath(), "usbboard-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string port = Path.Combine(dir, "COM7");
+            string cnf = Application.StartupPath + @"\PortCnf.Xml";
+            Process socat = Process.Start(new ProcessStartInfo("socat", $"PTY,link={port},raw,echo=0 STDIO")
+                { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            BlockingCollection<byte[]> reports = new BlockingCollection<byte[]>();
+            EventHandler onData = (s, e) => reports.Add(((PortDataEventArgs)e).data.ToArray());
+            try
+            {
+                Assert.True(WaitFor(() => File.Exists(port), 5), "socat made no pty");
+                SerialBoard board = new SerialBoard(socat.StandardInput.BaseStream);
+                new Thread(() => board.Run(socat.StandardOutput.BaseStream)) { IsBackground = true }.Start();
+                using (StreamWriter sw = new StreamWriter(cnf))
+                    new XmlSerializer(typeof(CommInterface.PortSetting)).Serialize(sw, new CommInterface.PortSetting { PortDia = port });
+
+                ClsIOProcess.OnStationData += onData;
+                ClsIOProcess.init();
+                Thread.Sleep(500);
+                USBSERIAL usb = new USBSERIAL(new List<I2c> { new I2c(true, 0x20) });
+                usb.BufferDACWrite[14 + 1] = 200;
+                ClsIOProcess.SendOP(usb.BufferDACWrite);
+                ClsIOProcess.SendOP(usb.BufferADCRead);
+                byte[] report;
+                do
+                    Assert.True(reports.TryTake(out report, 5000), "no ADC report came");
+                while (report[1] != 0x91);
+                Assert.Equal(0, report[2]);
+                Assert.Equal(200, report[3 + 1]);
+            }
+            finally
+            {
+                ClsIOProcess.OnStationData -= onData;
+                if (ClsIOProcess.oclsCommunication != null)
+                    ClsIOProcess.Close();
+                socat.Kill();
+                socat.WaitForExit();
+                File.Delete(cnf);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        static string Run(string file, string args, string preload, int seconds, out int exit)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            if (preload != null)
+                psi.EnvironmentVariables["LD_PRELOAD"] = preload;
+            using (Process p = Process.Start(psi))
+            {
+                var output = p.StandardOutput.ReadToEndAsync();
+                var err = p.StandardError.ReadToEndAsync();
+                if (!p.WaitForExit(seconds * 1000))
+                {
+                    p.Kill();
+                    exit = -1;
+                    return "timed out";
+                }
+                exit = p.ExitCode;
+                return output.Result + err.Result;
+            }
         }
     }
 }
