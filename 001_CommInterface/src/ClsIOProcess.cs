@@ -82,8 +82,8 @@ namespace CommInterface
 
         public static void Close()
         {
-            isStop = true;
             oclsCommunication.SpDia.Close();
+            isStop = true;
            
         }
 

@@ -294,7 +294,6 @@ namespace PID_ControllerAPP
                         return;
                     }
                     System.Threading.Thread.Sleep(1);
-                    System.Threading.Thread.Sleep(1);
                     if (ClsProfileManager.List_PID_IO_Graphs.Count == 0)
                     {
                         IsStop = true;
