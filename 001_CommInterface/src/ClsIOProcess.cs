@@ -83,6 +83,7 @@ namespace CommInterface
         public static void Close()
         {
             oclsCommunication.SpDia.Close();
+            isStop = true;
            
         }
 
