@@ -28,7 +28,7 @@ namespace EventTrigger
         public int PID_IO_Key1;
         public string PID_IO_Name1;
         /// <summary>
-        /// One-based channel number; 0 skips the writes in Start and on the ramp reset.
+        /// One-based channel number; 0 skips every DAC write.
         /// </summary>
         public int dac_Channel = 0;
         [System.Xml.Serialization.XmlIgnore]
@@ -98,7 +98,7 @@ namespace EventTrigger
         }
         private void InitTimer()
         {
-            Inout = new Object[1];
+            Inout = new Object[] { 0.0 };
         }
         public void Start()
         {            
@@ -280,7 +280,7 @@ namespace EventTrigger
             
             
             cnt++;
-            (ClsProfileManager.List_PID_IO_Graphs[0] as IO_Plugin.ClsIO).EnqueDAC(new IO_Plugin.DACPara(dac_Channel - 1, DACOut));
+            if (dac_Channel != 0) (ClsProfileManager.List_PID_IO_Graphs[0] as IO_Plugin.ClsIO).EnqueDAC(new IO_Plugin.DACPara(dac_Channel - 1, DACOut));
             inout[0] = DACOut;            
         }
 
