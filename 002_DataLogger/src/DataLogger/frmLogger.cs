@@ -204,7 +204,11 @@ namespace DataLogger
 
         private void tmSampling_Tick(object sender, EventArgs e)
         {
+            // The next sample is timed from the end of this one, so a Manual column's question
+            // leaves the user time to press Stop.
+            tmSampling.Enabled = false;
             SampleRow();
+            tmSampling.Enabled = !btnStart.Enabled && !IsDisposed;
         }
 
         /// <summary>
