@@ -157,7 +157,7 @@ namespace PID_Controller
             catch (Exception) { }
             while (dt > DateTime.Now)
             {
-                Application.DoEvents();
+                Thread.Sleep(1);
             }
         }
         public override event EventHandler IOEvent;
@@ -184,7 +184,7 @@ namespace PID_Controller
                             }
                         }
                         objPID.AccessFormMarshal(true, inout);
-                        Application.DoEvents();
+                        Thread.Sleep(1);
 
                     }
         }
@@ -560,7 +560,8 @@ namespace PID_Controller
                 {
                     if ((GSun > ((i_loop - 1) * 10)) && GSun <= (i_loop * 10))
                     {
-                        Gbias = ((objSetting.objGainCtl.Gains[i_loop] - objSetting.objGainCtl.Gains[i_loop - 1]) / 10) * (GSun - (i_loop - 1) * 10) + objSetting.objGainCtl.Gains[i_loop - 1];
+                        double gLow = i_loop > 1 ? objSetting.objGainCtl.Gains[i_loop - 2] : 0;
+                        Gbias = ((objSetting.objGainCtl.Gains[i_loop - 1] - gLow) / 10) * (GSun - (i_loop - 1) * 10) + gLow;
                         return Gbias;
                     }
                 }

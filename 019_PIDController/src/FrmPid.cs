@@ -82,6 +82,16 @@ namespace PID_Controller
         {
             InitializeComponent();
             cPID = pid;
+            lblPidName.Text = cPID.PID_IO_Name;
+            ClassComboSource.LoadComboMem(cmboAction, new List<ClassComboSource>(), 0);
+            b = new Bitmap(panelDisply.Width, panelDisply.Height);
+            f = Graphics.FromImage(b);
+            bmpDetails = new Bitmap(PicBoxDetails.Width, PicBoxDetails.Height);
+            oGraphDetails = Graphics.FromImage(bmpDetails);
+            SetAdressToClts();
+            objCtlLnk = new ClassControlLinker(this);
+            objCtlLnk.UpdateData(true, (object[])cPID.Inout);
+            cPID.IOEvent += new EventHandler(cPID_IOEvent);
         }
         /// <summary>
         /// Forwards the controller's IO event to the redraw path with null arguments, which
@@ -89,7 +99,7 @@ namespace PID_Controller
         /// </summary>
         private void cPID_IOEvent(object sender, EventArgs e)
         {
-            cPID_OnPidEvent(null, null);
+            BeginInvoke((MethodInvoker)delegate { cPID_OnPidEvent(null, null); });
         }
         private delegate void AccessFormMarshalDelegate(bool ToCtl, object[] Inout);
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using PID_STS_LIB;
@@ -7,9 +8,52 @@ namespace PID_Controller
 {
     public partial class Frmconfig : System.Windows.Forms.Form
     {
+        private ClsPidCnf objPidSetting;
+        private ClsPID mPid;
+        private ClassControlLinker objCtlLnk;
+
+        public Frmconfig(ClsPidCnf objSetting, ClsPID pid)
+        {
+            InitializeComponent();
+            objPidSetting = objSetting;
+            mPid = pid;
+
+            // Slots of objPidSetting.Inout (ClsPidCnf.InputsIO) exchanged by objCtlLnk.
+            CmbDAC.Tag = (int)ClsPidCnf.InputsIO.Dac;
+            numUpDwnRatio.Tag = (int)ClsPidCnf.InputsIO.Ratiofactor;
+            CheckBox[] sqrt = { chkSqrtCH0, chkSqrtCH1, chkSqrtCH2, chkSqrtCH3, chkSqrtCH4, chkSqrtCH5, chkSqrtCH6, chkSqrtCH7 };
+            for (int i = 0; i < sqrt.Length; i++)
+                sqrt[i].Tag = (int)ClsPidCnf.InputsIO.SQRTCH0 + i;
+
+            ClassComboSource.LoadComboMem(CmbDAC, new List<ClassComboSource>(), -1);
+            ClassComboSource.LoadComboMem(cmbSelectiveLOW_LMTYPE, new List<ClassComboSource>(), 0);
+            ClassComboSource.LoadComboMem(cmbSelectiveUP_LMTYPE, new List<ClassComboSource>(), 0);
+            ClassComboSource.LoadComboMem(CmbSelectiveLOW_ACTION, new List<ClassComboSource>(), 0);
+            ClassComboSource.LoadComboMem(CmbSelectiveUP_ACTION, new List<ClassComboSource>(), 0);
+
+            objCtlLnk = new ClassControlLinker(this);
+        }
+
+        private void Frmconfig_Load(object sender, EventArgs e)
+        {
+            UpdateData(true);
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (UpdateData(false))
+                Close();
+        }
+
         private bool UpdateData(bool toCtl)
         {
             
+            if (!toCtl)
+            {
+                // The sources picked in the InputSource controls: slot 5 (Cn_Class) is MV, slot 4 (Rn_Class) is SP.
+                ((object[])this.objPidSetting.Inout)[5] = new ClsPidCnf.ClsMVSPSources(inputSourceMV.oINPSCRS.PID_IO_Key, inputSourceMV.oINPSCRS.Index, inputSourceMV.oINPSCRS.PID_IO_Name, inputSourceMV.oINPSCRS.oClsPidIOParameters);
+                ((object[])this.objPidSetting.Inout)[4] = new ClsPidCnf.ClsMVSPSources(inputSourceSP.oINPSCRS.PID_IO_Key, inputSourceSP.oINPSCRS.Index, inputSourceSP.oINPSCRS.PID_IO_Name, inputSourceSP.oINPSCRS.oClsPidIOParameters);
+            }
 
             tblLayoutSelective.Enabled = this.CHKActive_Selective.Checked;
             panelONOFf.Enabled = this.CHKActive_ONOFF.Checked;
@@ -121,6 +165,8 @@ namespace PID_Controller
                 this.txtSelectiveUP_Td.Text = objPidSetting.objSelectiveCtl.Td[1].ToString();
                 this.txtSelectiveLoq_Ti.Text = objPidSetting.objSelectiveCtl.Ti[0].ToString();
                 this.txtSelectiveUP_Ti.Text = objPidSetting.objSelectiveCtl.Ti[1].ToString();
+                this.txtSelectiveLow_Ts.Text = objPidSetting.objSelectiveCtl.Ts[0].ToString();
+                this.txtSelectiveUP_Ts.Text = objPidSetting.objSelectiveCtl.Ts[1].ToString();
                 this.txtSelectiveLOWERLOW_OPLM.Text = objPidSetting.objSelectiveCtl.OP_LO_LMT[0].ToString();
                 this.txtSelectiveLOWERUP_OPLM.Text = objPidSetting.objSelectiveCtl.OP_LO_LMT[1].ToString();
                 this.txtSelectiveUPPERLOW_OPLM.Text = objPidSetting.objSelectiveCtl.OP_UP_LMT[0].ToString();
