@@ -17,7 +17,10 @@ namespace PID_ControllerAPP.Tests
             Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
             Directory.SetCurrentDirectory(Application.StartupPath);
             foreach (string f in new[] { "Process.Xml", "Profile.xml", "PortCnf.Xml" })
+            {
                 File.Delete(Path.Combine(Application.StartupPath, f));
+                File.Delete(Application.StartupPath + "\\" + f);   // the name the program writes (MONO_IOMAP is not on in the test host)
+            }
             Exception error = null;
             Thread t = new Thread(() =>
             {
