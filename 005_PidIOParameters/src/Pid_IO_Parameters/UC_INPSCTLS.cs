@@ -190,9 +190,11 @@ namespace Pid_IO_Parameters
         {
             oINPSCRS.oClsPidIOParameters = (ClsPidIOParameters)cmbparameter.SelectedItem;
             oINPSCRS.PID_IO_Key = ((ClsPidIOParameters)cmbparameter.SelectedItem).PID_IO_Key;
-            oINPSCRS.Index = dataGridView1.SelectedRows[0].Index;
+            // The clicked row: under Mono CellClick comes before the click moves the selection.
+            DataGridViewRow row = e.RowIndex >= 0 ? dataGridView1.Rows[e.RowIndex] : dataGridView1.SelectedRows[0];
+            oINPSCRS.Index = row.Index;
             oINPSCRS.PID_IO_Name = ((ClsPidIOParameters)cmbparameter.SelectedItem).PID_IO_Name;
-            oINPSCRS.IOvalue = dataGridView1.SelectedRows[0].Cells[0].Value.ToString();
+            oINPSCRS.IOvalue = row.Cells[0].Value.ToString();
             OnSelectSrc(this, null);
         }
 
