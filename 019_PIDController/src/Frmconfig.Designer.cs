@@ -2042,6 +2042,7 @@ namespace PID_Controller
             this.tableLayoutSplitErr.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
             this.tableLayoutSplitErr.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
             this.tableLayoutSplitErr.Controls.Add(this.uctlSplitErrband1, 0, 0);
+            this.tableLayoutSplitErr.SetColumnSpan(this.uctlSplitErrband1, 3);
             this.tableLayoutSplitErr.Controls.Add(this.label54, 0, 1);
             this.tableLayoutSplitErr.Controls.Add(this.label55, 1, 1);
             this.tableLayoutSplitErr.Controls.Add(this.label56, 2, 1);

@@ -31,32 +31,32 @@ namespace PID_Controller
             this.lblUN1errband.AutoSize = true;
             this.lblUN1errband.Location = new System.Drawing.Point(3, 6);
             this.lblUN1errband.Name = "lblUN1errband";
-            this.lblUN1errband.Size = new System.Drawing.Size(100, 13);
+            this.lblUN1errband.Size = new System.Drawing.Size(60, 13);
             this.lblUN1errband.TabIndex = 0;
-            this.lblUN1errband.Text = "Error band low";
+            this.lblUN1errband.Text = "Band low";
             // 
             // txtUN1errband
             // 
-            this.txtUN1errband.Location = new System.Drawing.Point(110, 3);
+            this.txtUN1errband.Location = new System.Drawing.Point(72, 3);
             this.txtUN1errband.Name = "txtUN1errband";
-            this.txtUN1errband.Size = new System.Drawing.Size(70, 20);
+            this.txtUN1errband.Size = new System.Drawing.Size(60, 20);
             this.txtUN1errband.TabIndex = 1;
             this.txtUN1errband.Text = "0";
             // 
             // lblUN2errband
             // 
             this.lblUN2errband.AutoSize = true;
-            this.lblUN2errband.Location = new System.Drawing.Point(200, 6);
+            this.lblUN2errband.Location = new System.Drawing.Point(148, 6);
             this.lblUN2errband.Name = "lblUN2errband";
-            this.lblUN2errband.Size = new System.Drawing.Size(100, 13);
+            this.lblUN2errband.Size = new System.Drawing.Size(60, 13);
             this.lblUN2errband.TabIndex = 2;
-            this.lblUN2errband.Text = "Error band high";
+            this.lblUN2errband.Text = "Band high";
             // 
             // txtUN2errband
             // 
-            this.txtUN2errband.Location = new System.Drawing.Point(307, 3);
+            this.txtUN2errband.Location = new System.Drawing.Point(220, 3);
             this.txtUN2errband.Name = "txtUN2errband";
-            this.txtUN2errband.Size = new System.Drawing.Size(70, 20);
+            this.txtUN2errband.Size = new System.Drawing.Size(60, 20);
             this.txtUN2errband.TabIndex = 3;
             this.txtUN2errband.Text = "0";
             // 
@@ -69,7 +69,7 @@ namespace PID_Controller
             this.Controls.Add(this.lblUN2errband);
             this.Controls.Add(this.txtUN2errband);
             this.Name = "uctlSplitErrband";
-            this.Size = new System.Drawing.Size(385, 27);
+            this.Size = new System.Drawing.Size(290, 27);
             this.ResumeLayout(false);
             this.PerformLayout();
 
