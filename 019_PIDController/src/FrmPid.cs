@@ -4,7 +4,7 @@
  * object array is the shared state: the text readout, the bar chart, the trend curves and the
  * details strip all read fixed indices from it, and saving, loading and AutoTune all replace or
  * rewrite it. DisplayGraphics is the single drawing routine; it runs on a worker thread started by
- * the Start button and from the controller's IO event. The chart type is inferred from the first
+ * the Start button and, on the UI thread, from the controller's IO event. The chart type is inferred from the first
  * curve on zg1, so CreateLineGraph and CreateBarGraph must fully rebuild the pane. The Start
  * button must run before any redraw, because it creates the panel Graphics objects that
  * DisplayGraphics paints into.
