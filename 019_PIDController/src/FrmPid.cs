@@ -4,7 +4,7 @@
  * object array is the shared state: the text readout, the bar chart, the trend curves and the
  * details strip all read fixed indices from it, and saving, loading and AutoTune all replace or
  * rewrite it. DisplayGraphics is the single drawing routine; it runs on a worker thread started by
- * the Start button and from the controller's IO event. The chart type is inferred from the first
+ * the Start button and, on the UI thread, from the controller's IO event. The chart type is inferred from the first
  * curve on zg1, so CreateLineGraph and CreateBarGraph must fully rebuild the pane. The Start
  * button must run before any redraw, because it creates the panel Graphics objects that
  * DisplayGraphics paints into.
@@ -82,6 +82,16 @@ namespace PID_Controller
         {
             InitializeComponent();
             cPID = pid;
+            lblPidName.Text = cPID.PID_IO_Name;
+            ClassComboSource.LoadComboMem(cmboAction, new List<ClassComboSource>(), 0);
+            b = new Bitmap(panelDisply.Width, panelDisply.Height);
+            f = Graphics.FromImage(b);
+            bmpDetails = new Bitmap(PicBoxDetails.Width, PicBoxDetails.Height);
+            oGraphDetails = Graphics.FromImage(bmpDetails);
+            SetAdressToClts();
+            objCtlLnk = new ClassControlLinker(this);
+            objCtlLnk.UpdateData(true, (object[])cPID.Inout);
+            cPID.IOEvent += new EventHandler(cPID_IOEvent);
         }
         /// <summary>
         /// Forwards the controller's IO event to the redraw path with null arguments, which
@@ -89,7 +99,7 @@ namespace PID_Controller
         /// </summary>
         private void cPID_IOEvent(object sender, EventArgs e)
         {
-            cPID_OnPidEvent(null, null);
+            BeginInvoke((MethodInvoker)delegate { cPID_OnPidEvent(null, null); });
         }
         private delegate void AccessFormMarshalDelegate(bool ToCtl, object[] Inout);
         /// <summary>
