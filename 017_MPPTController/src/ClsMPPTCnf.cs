@@ -24,6 +24,7 @@ namespace MPPTController
             public int Scr_PID_IO_KEY;
             public int Para_Index;
             public string Para_Name;
+            [XmlIgnore]
             public ClsPidIOParameters ObjScrCls;
             public ClsMPPTVSPSources() { }
             public ClsMPPTVSPSources(int key, int indx, string Name, ClsPidIOParameters para)
@@ -80,11 +81,14 @@ namespace MPPTController
             {
                 Inout[i] = 0.0;
             }
+            // The DAC slots are read as int; -1 means no DAC.
+            Inout[(int)InputsIO.Dac1] = -1;
+            Inout[(int)InputsIO.Dac2] = -1;
 
             // List_PID_IO_Graphs must hold at least one entry. Each source is a separate object,
             // so changing one slot leaves the others alone.
             ClsMPPTVSPSources src0 = new ClsMPPTVSPSources(ClsProfileManager.List_PID_IO_Graphs[0].PID_IO_Key, 0, ClsProfileManager.List_PID_IO_Graphs[0].PID_IO_Name, ClsProfileManager.List_PID_IO_Graphs[0]);
-            Inout[(int)InputsIO.Rn_Class] = src0;
+            Inout[(int)InputsIO.Lbat_Class] = src0;
 
             ClsMPPTVSPSources src1 = new ClsMPPTVSPSources(ClsProfileManager.List_PID_IO_Graphs[0].PID_IO_Key, 0, ClsProfileManager.List_PID_IO_Graphs[0].PID_IO_Name, ClsProfileManager.List_PID_IO_Graphs[0]);
             Inout[(int)InputsIO.Vs_Class] = src1;
@@ -97,8 +101,8 @@ namespace MPPTController
         }// Constructore
         public T GetValue<T>(InputsIO Key)
         {
-            // T must match the boxed type exactly: a default numeric slot holds a double, so
-            // GetValue<int> throws InvalidCastException there.
+            // T must match the boxed type exactly: the DAC slots hold ints, the other numeric slots
+            // doubles.
             return (T)Inout[(int)Key];
         }
         public void SetValue<T, T1>(InputsIO Key, int value)

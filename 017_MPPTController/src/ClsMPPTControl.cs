@@ -204,7 +204,7 @@ namespace MPPTController
             }
             while (d > DateTime.Now)
             {
-                Application.DoEvents();
+                Thread.Sleep(1);
             }
 
         }
@@ -255,7 +255,7 @@ namespace MPPTController
 
 
             
-                Application.DoEvents();
+                Thread.Sleep(1);
             }
         }
 

@@ -116,7 +116,7 @@ namespace FuzzyControl
             }
             while (dt > DateTime.Now )
             {
-                Application.DoEvents();
+                Thread.Sleep(1);
             }
         }
 
@@ -144,7 +144,7 @@ namespace FuzzyControl
                     }
                 }
                 objPID.AccessFormMarshal(true, Inout);
-                Application.DoEvents();
+                Thread.Sleep(1);
 
             }
         }

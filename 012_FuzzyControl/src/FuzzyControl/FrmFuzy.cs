@@ -46,10 +46,28 @@ namespace FuzzyControl
         public FrmFuzy(ClsFuzzyControl pid) : this()
         {
             cPID = pid;
+            ClassComboSource.LoadComboMem(cmboAction, new List<ClassComboSource>(), 0);
+
+            // The readouts are drawn on these bitmaps and then copied onto the panels; the text
+            // part of panelDisply ends where the trend starts (CreateLineGraph: zg1.Left = 255).
+            b = new Bitmap(255, panelDisply.Height);
+            f = Graphics.FromImage(b);
+            bmpDetails = new Bitmap(PicBoxDetails.Width, PicBoxDetails.Height);
+            oGraphDetails = Graphics.FromImage(bmpDetails);
+
+            SetAdressToClts();
+            objCtlLnk = new ClassControlLinker(this);
+            cPID.IOEvent += new EventHandler(cPID_IOEvent);
         }
         private void cPID_IOEvent(object sender, System.EventArgs e)
         {
-            cPID_OnPidEvent(null, null);
+            // Raised on a pool thread: draw on the UI thread.
+            try
+            {
+                this.BeginInvoke(new MethodInvoker(() => cPID_OnPidEvent(null, null)));
+            }
+            catch (System.Exception)
+            { }
         }
         public void AccessFormMarshal(bool ToCtl, object[] Inout)
         {
