@@ -26,7 +26,7 @@ namespace PopupControl
         public void Show(Control control)
         {
             Location = control.PointToScreen(new Point(0, control.Height));
-            Show(control.FindForm());
+            Show((IWin32Window)control.FindForm());
         }
     }
 }
