@@ -183,16 +183,17 @@ namespace Pid_IO_Parameters
         }
 
         /// <summary>
-        /// This function stores the selected parameter and the selected grid row
-        /// in oINPSCRS and raises OnSelectSrc
+        /// This function stores the selected parameter and the clicked grid row
+        /// in oINPSCRS and raises OnSelectSrc (Mono raises CellClick before it
+        /// moves the row selection, so SelectedRows still holds the old row)
         /// </summary>
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             oINPSCRS.oClsPidIOParameters = (ClsPidIOParameters)cmbparameter.SelectedItem;
             oINPSCRS.PID_IO_Key = ((ClsPidIOParameters)cmbparameter.SelectedItem).PID_IO_Key;
-            oINPSCRS.Index = dataGridView1.SelectedRows[0].Index;
+            oINPSCRS.Index = e.RowIndex;
             oINPSCRS.PID_IO_Name = ((ClsPidIOParameters)cmbparameter.SelectedItem).PID_IO_Name;
-            oINPSCRS.IOvalue = dataGridView1.SelectedRows[0].Cells[0].Value.ToString();
+            oINPSCRS.IOvalue = dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString();
             OnSelectSrc(this, null);
         }
 
