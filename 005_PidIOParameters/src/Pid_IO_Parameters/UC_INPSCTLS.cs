@@ -183,14 +183,14 @@ namespace Pid_IO_Parameters
         }
 
         /// <summary>
-        /// This function stores the selected parameter and the selected grid row
-        /// in oINPSCRS and raises OnSelectSrc
+        /// This function stores the selected parameter and the clicked grid row
+        /// in oINPSCRS and raises OnSelectSrc (Mono raises CellClick before it
+        /// moves the row selection, so SelectedRows still holds the old row)
         /// </summary>
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             oINPSCRS.oClsPidIOParameters = (ClsPidIOParameters)cmbparameter.SelectedItem;
             oINPSCRS.PID_IO_Key = ((ClsPidIOParameters)cmbparameter.SelectedItem).PID_IO_Key;
-            // The clicked row: under Mono CellClick comes before the click moves the selection.
             DataGridViewRow row = e.RowIndex >= 0 ? dataGridView1.Rows[e.RowIndex] : dataGridView1.SelectedRows[0];
             oINPSCRS.Index = row.Index;
             oINPSCRS.PID_IO_Name = ((ClsPidIOParameters)cmbparameter.SelectedItem).PID_IO_Name;
