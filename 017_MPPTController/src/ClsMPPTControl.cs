@@ -224,7 +224,7 @@ namespace MPPTController
                     double dacValue = int.Parse(objPID.btnDCLoad.Tag.ToString()) == 0 ? 0 : 100;
 
 
-                    if (val != dacValue)
+                    if (val != dacValue && objSetting.GetValue<int>(ClsMPPTCnf.InputsIO.Dac2) != -1)
                     {
                         val = dacValue;
                         ((ClsIO)(ClsProfileManager.List_PID_IO_Graphs[0])). 

@@ -263,11 +263,13 @@ namespace PID_ControllerAPP.Tests
                     ClsMPPTControl mp = new ClsMPPTControl("MPPT", 20, mdi);
                     ClsProfileManager.List_PID_IO_Graphs.Add(mp);
                     FrmMPPT frm = mdi.MdiChildren.OfType<FrmMPPT>().Single();
+                    int cycles = 0;
+                    mp.IOEvent += (s, e) => cycles++;
                     Ctl<Button>(frm, "buttonStart").PerformClick();
-                    // The worker runs past the load switch (no DAC set) instead of dying on it.
-                    List<DACPara> sent = new List<DACPara>();
-                    Assert.True(WaitFor(() => { sent.AddRange(DrainDac(io)); return sent.Count > 0; }));
-                    Assert.All(sent, p => Assert.Equal(-1, p.DAC_Addr));
+                    // The worker runs past the load switch (no DAC set) instead of dying on it,
+                    // and queues nothing for the DACs that are not set.
+                    Assert.True(WaitFor(() => cycles > 2));
+                    Assert.Empty(DrainDac(io));
                     Ctl<Button>(frm, "buttonStop").PerformClick();
                     mp.Dispose();
                 }
