@@ -1091,7 +1091,11 @@ namespace PID_ControllerAPP
 
         private void toolStripBtnHelp_Click(object sender, EventArgs e)
         {
-            Process.Start(Application.StartupPath + "\\Help.pdf");
+            try
+            {
+                Process.Start(Application.StartupPath + "\\Help.pdf");
+            }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
         #endregion
 

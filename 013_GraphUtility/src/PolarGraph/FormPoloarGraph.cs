@@ -3,6 +3,7 @@
  * sends an ADC read to the board it was handed (usb.BufferADCRead through USBPort), takes channel 0
  * of the reply as FrmMain does (raw * 100 / 255), keeps it with the current angle as a ClsValues,
  * plots it on the "Signal Strength" series and advances the angle by the degree-per-step setting.
+ * The DAC values other blocks queued meanwhile are sent first, so the board's inputs follow them.
  * While the form is open the IO block's timer stays off, so FrmMain does not start reading the
  * board again; closing the form turns it back on.
  */
@@ -71,8 +72,19 @@ namespace PolarGraph
 
         private void tmrStep_Tick(object sender, EventArgs e)
         {
-            USBPort.SpecifiedDevice.SendData(usb.BufferADCRead);
             byte[] readBuffer = new byte[USBPort.SpecifiedDevice.InputReportLength];
+            // FrmMain's IO loop is stopped while this form is open: the queued DAC values go out here, as it sends them.
+            DACPara dacpara;
+            while ((dacpara = ((ClsIO)ClsProfileManager.List_PID_IO_Graphs[0]).DeQueDAC(true)) != null)
+            {
+                if ((dacpara.DAC_Data >= 0) && (dacpara.DAC_Data <= 255) && dacpara.DAC_Addr > -1)
+                    usb.BufferDACWrite[14 + dacpara.DAC_Addr] = Convert.ToByte(dacpara.DAC_Data);
+                if (dacpara.DAC_Addr < 0)
+                    continue;
+                USBPort.SpecifiedDevice.SendData(usb.BufferDACWrite);
+                ((HIDDevice)USBPort.SpecifiedDevice).m_oFile.Read(readBuffer, 0, ((HIDDevice)USBPort.SpecifiedDevice).InputReportLength);
+            }
+            USBPort.SpecifiedDevice.SendData(usb.BufferADCRead);
             ((HIDDevice)USBPort.SpecifiedDevice).m_oFile.Read(readBuffer, 0, ((HIDDevice)USBPort.SpecifiedDevice).InputReportLength);
             if (readBuffer[1] != USBIO.USBSERIAL.ReadADC || readBuffer[2] != 0)
                 return;
