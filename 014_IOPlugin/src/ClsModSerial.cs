@@ -201,7 +201,7 @@ namespace IO_Plugin
             DateTime Dt = DateTime.Now.AddMilliseconds(tm);
             while (Dt > DateTime.Now)
             {
-                Application.DoEvents();
+                System.Threading.Thread.Sleep(1);
             }
         }
         #endregion

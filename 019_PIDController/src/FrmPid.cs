@@ -146,7 +146,7 @@ namespace PID_Controller
         {
             try
             {
-                Application.DoEvents();
+                Thread.Sleep(1);
                 ClassGraphics.Invalidate(f);
                 // "000.00" pads to three integer digits and two decimals, for example 42.5 becomes
                 // "042.50". Index 1 is shown as measured, 0 as set value and 9 as output.
@@ -156,7 +156,7 @@ namespace PID_Controller
                 ClassGraphics.drawOnImage(f, " %", new Point(210, 60));
                 ClassGraphics.drawOnImage(f, "   Controller O/P :  " + ((double)((object[])cPID.Inout)[9]).ToString("000.00"), new Point(30, 100));
                 ClassGraphics.drawOnImage(f, " %", new Point(210, 100));
-                Application.DoEvents();
+                Thread.Sleep(1);
                 // Copies the finished image onto the panel in one call, after all text has been
                 // drawn.
                 dg.DrawImage(b, 0, 0);
@@ -214,12 +214,12 @@ namespace PID_Controller
                     ClassGraphics.drawOnImage(oGraphDetails, sp1, new Point(30, 10));
                     ClassGraphics.drawOnImage(oGraphDetails, sp2, new Point(20, 30));
 
-                    Application.DoEvents();
+                    Thread.Sleep(1);
                     // Copies the details image onto PicBoxDetails through the Graphics created at
                     // Start.
                     oPicDtBox.DrawImage(bmpDetails, 0, 0);
                 }
-                Application.DoEvents();
+                Thread.Sleep(1);
             }
             catch (Exception ex)
             {

@@ -95,7 +95,7 @@ namespace FuzzyControl
         {
             try
             {
-                System.Windows.Forms.Application.DoEvents();            
+                Thread.Sleep(1);
                 ClassGraphics.Invalidate(f);
                 ClassGraphics.drawOnImage(f, "Measured Value :  " + ((double)((object[])cPID.Inout)[1]).ToString("000.00"), new Point(30, 20));
                 ClassGraphics.drawOnImage(f, " %", new Point(210, 20));
@@ -105,7 +105,7 @@ namespace FuzzyControl
                 ClassGraphics.drawOnImage(f, " %", new Point(210, 100));
 
 
-                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(1);
                 dg.DrawImage(b, 0, 0);
 
                 
@@ -163,12 +163,12 @@ namespace FuzzyControl
                     ClassGraphics.drawOnImage(oGraphDetails, result11, new Point(5, 10));
                     ClassGraphics.drawOnImage(oGraphDetails, result12, new Point(5, 30));
 
-                    System.Windows.Forms.Application.DoEvents();
+                    Thread.Sleep(1);
                     oPicDtBox.DrawImage(bmpDetails, 0, 0);
                 }
 
 
-                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(1);
 
 
             }
