@@ -30,10 +30,14 @@ namespace XYGraph
 
         public GraphUtilsXY(List<ClsPidIOParameters> tempPid_IO_InputList)
         {
+            CreateForm(tempPid_IO_InputList);
+        }
+
+        void CreateForm(List<ClsPidIOParameters> tempPid_IO_InputList)
+        {
             ObjfrmGraph = new Form1(tempPid_IO_InputList);
             ObjfrmGraph.objGraph = GraphSetting;
             ObjfrmGraph.interDisp += new Form1.interfaceDispos(ObjfrmGraph_interDisp);
-            
         }
 
         void ObjfrmGraph_interDisp()
@@ -45,9 +49,7 @@ namespace XYGraph
         {
             if (ObjfrmGraph == null || ObjfrmGraph.IsDisposed)
             {
-                ObjfrmGraph = new Form1(ClsProfileManager.List_PID_IO_Graphs);
-                ObjfrmGraph.objGraph = GraphSetting;
-                ObjfrmGraph.interDisp += new Form1.interfaceDispos(ObjfrmGraph_interDisp);
+                CreateForm(ClsProfileManager.List_PID_IO_Graphs);
                 ObjfrmGraph.MdiParent = Mdi;
             }
             ObjfrmGraph.Show();
