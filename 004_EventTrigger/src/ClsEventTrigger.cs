@@ -219,21 +219,19 @@ namespace EventTrigger
             while (true)
             {
 
+                if (monoshot && nSampleCnt == (cnt - 1))
+                {
+                    objET.buttonStop_Click(null, null);
+                    return;
+                }
+
                 if (nSampleCnt == (cnt - 1))
                 {
                     Refresh = true;
-                    // With monoshot, cnt is not reset, so every later call returns here and the
-                    // output holds.
                     if (!monoshot)
                     {
                         cnt = 0;
                     }
-                    return;
-                }
-
-                if (monoshot && nSampleCnt == (cnt - 1))
-                {
-                    objET.buttonStop_Click(null, null);
                     return;
                 }
 

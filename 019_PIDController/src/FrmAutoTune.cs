@@ -43,6 +43,18 @@ namespace PID_Controller
             (ClsProfileManager.List_PID_IO_Graphs[0] as ClsIO).EnqueDAC(new DACPara(dac, value));
         }
 
+        // FrmMain's IO loop runs only while some block listens to the IO block's IOEvent (as a
+        // running PID does); the step test listens while it runs so that its DAC steps are sent
+        // and the MV is read.
+        private void IO_IOEvent(object sender, EventArgs e) { }
+
+        private void Listen(bool on)
+        {
+            ClsProfileManager.List_PID_IO_Graphs[0].IOEvent -= new EventHandler(IO_IOEvent);
+            if (on)
+                ClsProfileManager.List_PID_IO_Graphs[0].IOEvent += new EventHandler(IO_IOEvent);
+        }
+
         private void btnStart_Click(object sender, EventArgs e)
         {
             try
@@ -69,6 +81,7 @@ namespace PID_Controller
             lstMV.Clear();
             isStepped = false;
             lblResult.Text = "";
+            Listen(true);
             SendOutput((double)numBaseOP.Value);
             tStart = DateTime.Now;
             tmrTest.Interval = Math.Max(1, (int)(Ts * 1000));
@@ -97,6 +110,7 @@ namespace PID_Controller
                 return;
 
             tmrTest.Enabled = false;
+            Listen(false);
             btnStart.Enabled = true;
             double[] r = Fit(lstTime, lstMV, mv0, (double)(numStepOP.Value - numBaseOP.Value), Ts);
             if (r == null)
@@ -140,8 +154,14 @@ namespace PID_Controller
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            tmrTest.Enabled = false;
             Close();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            tmrTest.Enabled = false;
+            Listen(false);
+            base.OnFormClosed(e);
         }
     }
 }

@@ -321,6 +321,30 @@ namespace PID_ControllerAPP.Tests
         }
 
         [Fact]
+        public void MonoshotTriggerRunsOneRampAndGivesStartBack()
+        {
+            TestApp.Run(() =>
+            {
+                using (Form mdi = NewMdi())
+                {
+                    FrmETCnf f;
+                    ClsEventTrigger et = NewTrigger(mdi, ClsEventTrigger.ETtype.Ramp, 2, true, out f);
+                    Ctl<CheckBox>(f, "chkMonoshot").Checked = true;
+                    Ctl<Button>(f, "buttonStart").PerformClick();
+
+                    Assert.True(Pump(() => Ctl<Button>(f, "buttonStart").Enabled, 5000));
+                    Assert.True(et.ET_Ticks.Join(2000));
+                    ClsIO io = (ClsIO)Blocks[0];
+                    List<int> dac = new List<int>();
+                    while (io.DACcount() > 0)
+                        dac.Add(io.DeQueDAC(true).DAC_Data);
+                    Assert.Equal(new[] { 0, 0, 0, 63, 127, 191, 255, 0 }, dac);
+                    et.Dispose();
+                }
+            });
+        }
+
+        [Fact]
         public void LoggerDpmAndTriggerSurviveProcessXml()
         {
             TestApp.Run(() =>

@@ -84,6 +84,51 @@ namespace PID_ControllerAPP.Tests
         }
 
         [Fact]
+        public void AutoTuneOnTheLoopbackBoardProposesValuesThePidWindowShows()
+        {
+            TestApp.Run(() =>
+            {
+                using (FrmMain main = new FrmMain())
+                {
+                    main.Show();
+                    ClsPID pid = NewController(main, "PID1");
+                    SetSourcesInSettings(pid);   // DAC1 out, MV = board CH0: the board's loopback
+                    Form frmPid = main.MdiChildren.Single(f => f is FrmPid);
+                    string status = null;
+                    System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
+                    user.Tick += (s, e) =>
+                    {
+                        FrmAutoTune tune = Application.OpenForms.OfType<FrmAutoTune>().SingleOrDefault();
+                        if (tune == null) return;
+                        Button start = Find<Button>(tune, "btnStart");
+                        if (status == null && start.Enabled)
+                        {
+                            Find<NumericUpDown>(tune, "numSettle").Value = 0.5m;
+                            Find<NumericUpDown>(tune, "numTest").Value = 2;
+                            start.PerformClick();
+                            status = "";
+                        }
+                        else if (status == "" && start.Enabled)
+                        {
+                            status = Find<Label>(tune, "lblStatus").Text;
+                            Find<Button>(tune, "btnClose").PerformClick();
+                        }
+                    };
+                    user.Start();
+                    Find<Button>(frmPid, "buttonAutoTune").PerformClick();
+                    user.Dispose();
+
+                    Assert.StartsWith("Done", status);
+                    double pb = (double)pid.Inout[(int)ClsPID.InputsIO.Pb];
+                    Assert.NotEqual(100d, pb);
+                    Assert.Equal((decimal)pb, Find<NumericUpDown>(frmPid, "numericUpDnumUpDwnPB").Value);
+                    Assert.Equal((decimal)(double)pid.Inout[(int)ClsPID.InputsIO.Ti], Find<NumericUpDown>(frmPid, "numUpDwnTi").Value);
+                    main.Close();
+                }
+            });
+        }
+
+        [Fact]
         public void ClosingAndRestartingRestoresTheControllerWithItsSettings()
         {
             TestApp.Run(() =>
