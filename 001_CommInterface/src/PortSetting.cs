@@ -6,14 +6,14 @@ namespace CommInterface
     [Serializable]
     public class PortSetting
     {
-        public int DeviceId { get; set; } = 1;
-        public string PortDia { get; set; } = "COM1";
-        public string PortDIO { get; set; } = "COM2";
-        public string PortRgh { get; set; } = "COM2";
-        public int BaudRate { get; set; } = 9600;
-        public Parity tParity { get; set; } = Parity.None;
-        public int DataBits { get; set; } = 8;
-        public StopBits tStopBit { get; set; } = StopBits.One;
+        public int DeviceId = 1;
+        public string PortDia = "COM1";
+        public string PortDIO = "COM2";
+        public string PortRgh = "COM2";
+        public int BaudRate = 9600;
+        public Parity tParity = Parity.None;
+        public int DataBits = 8;
+        public StopBits tStopBit = StopBits.One;
 
         public PortSetting()
         {

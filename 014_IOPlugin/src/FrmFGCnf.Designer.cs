@@ -230,8 +230,6 @@ namespace IO_Plugin
             this.Text = "Function Generator";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmFGCnf_FormClosing);
             this.Load += new System.EventHandler(this.FrmFGCnf_Load);
-            this.Resize += new System.EventHandler(this.FrmFGCnf_Resize);
-            this.LocationChanged += new System.EventHandler(this.FrmFGCnf_LocationChanged);
             this.grpSettings.ResumeLayout(false);
             this.grpSettings.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudAmpli)).EndInit();

@@ -16,7 +16,6 @@ namespace IO_Plugin
     {
         public System.Timers.Timer tm;
         FuncGenrator objFG;
-        System.Drawing.Rectangle normalBounds;
 
         public FrmFGCnf(FuncGenrator objFG)
         {
@@ -27,7 +26,6 @@ namespace IO_Plugin
 
         private void FrmFGCnf_Load(object sender, EventArgs e)
         {
-            normalBounds = Bounds;
             cmbType.SelectedIndex = (int)objFG.FGtype;
             SetValue(nudAmpli, objFG.Ampli);
             SetValue(nudFreq, objFG.Freq);
@@ -57,8 +55,6 @@ namespace IO_Plugin
             }
             else
             {
-                if (tm != null)
-                    tm.Enabled = false;
                 objFG.SetFG(objFG.m_Ts, objFG.Rn);
             }
             ShowState();
@@ -77,22 +73,6 @@ namespace IO_Plugin
             string title = "Function Generator " + objFG.PID_IO_Name;
             if (Text != title)
                 Text = title;
-        }
-
-        /// <summary>
-        /// Mono gives a minimised MDI child back with its minimised bounds when it is set to Normal
-        /// again; the window is fixed in size, so Normal puts its last normal bounds back.
-        /// </summary>
-        private void FrmFGCnf_Resize(object sender, EventArgs e)
-        {
-            if (WindowState == FormWindowState.Normal && !normalBounds.IsEmpty && Size != normalBounds.Size)
-                Bounds = normalBounds;
-        }
-
-        private void FrmFGCnf_LocationChanged(object sender, EventArgs e)
-        {
-            if (WindowState == FormWindowState.Normal && Size == normalBounds.Size)
-                normalBounds = Bounds;
         }
 
         private void FrmFGCnf_FormClosing(object sender, FormClosingEventArgs e)

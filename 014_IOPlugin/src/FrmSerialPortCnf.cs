@@ -12,7 +12,7 @@ namespace IO_Plugin
     {
         ClsModSerial objModSerial;
 
-        public FrmSerialPortCnf(ClsModSerial objModSerial)
+        public FrmSerialPortCnf(ClsModSerial objModSerial, Devices dev = null)
         {
             InitializeComponent();
             this.objModSerial = objModSerial;
@@ -22,10 +22,12 @@ namespace IO_Plugin
             cmbDataBits.Items.AddRange(new object[] { 5, 6, 7, 8 });
             cmbStopBits.Items.AddRange(new object[] { StopBits.One, StopBits.OnePointFive, StopBits.Two });
 
-            // the last engaged device and its port, else address 1 on COM1 at 9600 8N1
-            Devices dev = new Devices { portName = "COM1", deviceAdd = 1 };
-            if (objModSerial.oDevices != null && objModSerial.oDevices.Count > 0)
+            // the given device (a meter's own), else the last engaged device, else address 1 on COM1;
+            // the port's saved settings, else 9600 8N1
+            if (dev == null && objModSerial.oDevices != null && objModSerial.oDevices.Count > 0)
                 dev = objModSerial.oDevices[objModSerial.oDevices.Count - 1];
+            if (dev == null)
+                dev = new Devices { portName = "COM1", deviceAdd = 1 };
             PortSetting port = objModSerial.oPortList == null ? null : objModSerial.oPortList.Find(p => p.Port == dev.portName);
             if (port == null)
                 port = new PortSetting { Port = dev.portName, BaudRate = 9600, tParity = Parity.None, DataBits = 8, tStopBit = StopBits.One };

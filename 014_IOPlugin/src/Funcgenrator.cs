@@ -323,13 +323,7 @@ namespace IO_Plugin
             private void FG_Ticks_Elapsed(object sender, ElapsedEventArgs e)
             {
                 FreqGenrator();
-                if (IOEvent != null)
-                {
-                    foreach (EventHandler s in IOEvent.GetInvocationList())
-                    {
-                        s.BeginInvoke(this, null, null, null);
-                    }
-                }
+                OnIOEvent();
             }
 
             void delay()

@@ -142,12 +142,12 @@ namespace Modbus_STS
 
         private void btnPortSettings_Click(object sender, EventArgs e)
         {
-            ((ClsModSerial)lstIO[1]).ShowSettings();
+            new FrmSerialPortCnf((ClsModSerial)lstIO[1], new Devices { portName = "COM" + nudPort.Value, deviceAdd = (int)nudAddress.Value }).Show();
         }
 
         /// <summary>
         /// Starts the meter and engages its device on the COM block with the port's saved settings;
-        /// a port without settings opens the port settings, whose OK engages the device.
+        /// a port without settings opens the port settings of this meter, whose OK engages the device.
         /// </summary>
         private void btnStart_Click(object sender, EventArgs e)
         {
@@ -158,7 +158,7 @@ namespace Modbus_STS
             ClsModSerial com = (ClsModSerial)lstIO[1];
             PortSetting port = com.oPortList == null ? null : com.oPortList.Find(p => p.Port == objModbusLib.oDevice.portName);
             if (port == null)
-                com.ShowSettings();
+                new FrmSerialPortCnf(com, objModbusLib.oDevice).Show();
             else
                 com.EngageDevice(new Devices { portName = objModbusLib.oDevice.portName, deviceAdd = objModbusLib.oDevice.deviceAdd }, port);
             ShowValues("Started");

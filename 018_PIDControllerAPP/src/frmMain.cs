@@ -742,7 +742,7 @@ namespace PID_ControllerAPP
                     }
                 case 178:
                     {
-                        this.toolStriplblMsg.Text = bUsbSerial ? "USB Serial Device Connected.." : "USB IO Device Connected..";
+                        this.toolStriplblMsg.Text = "USB Serial Device Connected..";
                         this.toolButtonConState.Image = PID_ControllerAPP.Properties.Resources.green_bl;
                         if (args.data[2] != 0)
                             this.toolStriplblMsg.Text = "Device Not Connected..";

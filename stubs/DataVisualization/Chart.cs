@@ -15,12 +15,12 @@ using System.Linq;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    public enum GradientStyle { None, LeftRight, TopBottom, Center, DiagonalLeft, DiagonalRight, HorizontalCenter, VerticalCenter }
-    public enum ChartDashStyle { NotSet, Dash, DashDot, DashDotDot, Dot, Solid }
-    public enum BorderSkinStyle { None, Emboss, Raised, Sunken }
-    public enum ChartColorPalette { None, Bright, Grayscale, Excel, Light, Pastel, EarthTones, SemiTransparent, Berry, Chocolate, Fire, SeaGreen, BrightPastel }
-    public enum SeriesChartType { Point, FastPoint, Bubble, Line, Spline, StepLine, FastLine, Bar, Column, Area, Pie, Radar = 25, Polar = 26 }
-    public enum ChartValueType { Auto, Double, Single, Int32, Int64, UInt32, UInt64, String, DateTime, Date, Time, DateTimeOffset }
+    public enum GradientStyle { TopBottom }
+    public enum ChartDashStyle { Solid }
+    public enum BorderSkinStyle { Emboss }
+    public enum ChartColorPalette { SeaGreen }
+    public enum SeriesChartType { Polar }
+    public enum ChartValueType { Double }
 
     public class ElementPosition
     {
@@ -105,7 +105,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         public double XValue { get; set; }
         public double[] YValues { get; set; }
-        public DataPoint() { YValues = new double[1]; }
         public DataPoint(double xValue, double yValue) { XValue = xValue; YValues = new[] { yValue }; }
     }
 

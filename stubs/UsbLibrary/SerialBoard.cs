@@ -5,7 +5,7 @@
  *
  * As its own program, on standard input/output, behind a socat pseudo-terminal named like the port:
  *   mcs -d:SERIAL_BOARD_MAIN -out:serialboard.exe stubs/UsbLibrary/SerialBoard.cs stubs/UsbLibrary/SimulatedBoard.cs
- *   socat PTY,link=COM1,raw,echo=0 EXEC:"mono serialboard.exe"
+ *   socat PTY,link=COM1,raw,echo=0,wait-slave EXEC:"mono serialboard.exe"
  */
 using System;
 using System.IO;

@@ -21,12 +21,11 @@ namespace UsbLibrary
         public DataRecievedEventArgs(byte[] data) { this.data = data; }
     }
 
-    /// <summary>An opened HID device: reports go out with SendData, replies are read from m_oFile.</summary>
+    /// <summary>An opened HID device: its replies are read from m_oFile.</summary>
     public class HIDDevice
     {
         public Stream m_oFile;
-        public int InputReportLength { get; protected set; } = 65;
-        public virtual void SendData(byte[] data) { }
+        public int InputReportLength { get; } = 65;
     }
 
     /// <summary>The simulated board, opened as a HID device.</summary>
@@ -41,7 +40,7 @@ namespace UsbLibrary
             board = new SimulatedBoard(reports.Add);
         }
 
-        public override void SendData(byte[] data)
+        public void SendData(byte[] data)
         {
             board.Command(data);
         }
@@ -113,7 +112,7 @@ namespace UsbLibrary
     {
         public int ProductId { get; set; }
         public int VendorId { get; set; }
-        public SpecifiedDevice SpecifiedDevice { get; protected set; }
+        public SpecifiedDevice SpecifiedDevice { get; private set; }
         protected IntPtr Handle;
 
         public event EventHandler OnSpecifiedDeviceArrived;
@@ -121,7 +120,6 @@ namespace UsbLibrary
         public event EventHandler OnDeviceRemoved;
         public event DataRecievedEventHandler OnDataRecieved;
 
-        public UsbHidPort() { }
         public UsbHidPort(IContainer container) { container?.Add(this); }
 
         public void RegisterHandle(IntPtr handle) { Handle = handle; }

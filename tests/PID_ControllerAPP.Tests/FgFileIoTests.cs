@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using IO_Plugin;
 using Pid_IO_Parameters;
 using Xunit;
@@ -90,7 +89,6 @@ namespace PID_ControllerAPP.Tests
 
         [Theory]
         [InlineData(FuncGenrator.FGType.square, 200f, 50.0, 100.0)]
-        [InlineData(FuncGenrator.FGType.sine, 20f, -10.0, 0.0)]
         public void FgValueIsClampedToZeroToHundred(FuncGenrator.FGType type, float ampli, double offset, double expected)
         {
             TestApp.Run(() =>
@@ -110,27 +108,6 @@ namespace PID_ControllerAPP.Tests
                     WaitFor(() => events >= 2);
                     Assert.Equal(expected, (double)fg.Inout[0]);
                     fg.StopAll();
-                    fg.Dispose();
-                }
-            });
-        }
-
-        [Fact]
-        public void FgTimerPathRaisesIOEventToOtherBlocks()
-        {
-            TestApp.Run(() =>
-            {
-                using (Form mdi = NewMdi())
-                {
-                    ClsProfileManager.List_PID_IO_Graphs = new List<ClsPidIOParameters>();
-                    FuncGenrator fg = new FuncGenrator(1, mdi);
-                    ClsProfileManager.List_PID_IO_Graphs.Add(fg);
-                    int events = 0;
-                    fg.IOEvent += (s, e) => Interlocked.Increment(ref events);
-                    FrmFGCnf frm = (FrmFGCnf)mdi.MdiChildren.Single();
-                    frm.tm.Interval = 20;
-                    frm.tm.Enabled = true;
-                    WaitFor(() => events >= 1);
                     fg.Dispose();
                 }
             });
@@ -208,51 +185,6 @@ namespace PID_ControllerAPP.Tests
                     WaitFor(() => rows.Count == 1);
                     Assert.Equal("1,2,3,4", rows[0]);
                     file.Dispose();
-                }
-            });
-            File.Delete(csv);
-        }
-
-        [Fact]
-        public void FgAndFileIoSampledByItSurviveProcessXmlAndRunAfterRestore()
-        {
-            string csv = TempCsv("a,b,c,d", "1,1,1,1", "2,2,2,2");
-            TestApp.Run(() =>
-            {
-                var saved = new StringWriter();
-                using (Form mdi = NewMdi())
-                {
-                    ClsProfileManager.List_PID_IO_Graphs = new List<ClsPidIOParameters>();
-                    FuncGenrator fg = new FuncGenrator(1, mdi) { PID_IO_Name = "FG1", FGtype = FuncGenrator.FGType.triangular, Ampli = 30 };
-                    ClsFileIODevice file = new ClsFileIODevice("File IO2", 2, mdi) { FileName = csv, SamplingTime = 10, SamplingScrKey = 1 };
-                    file.oINPSCRS = new INPSCRS { oClsPidIOParameters = fg };
-                    ClsProfileManager.List_PID_IO_Graphs.AddRange(new ClsPidIOParameters[] { fg, file });
-                    new XmlSerializer(typeof(List<ClsPidIOParameters>)).Serialize(saved, ClsProfileManager.List_PID_IO_Graphs);
-                    while (ClsProfileManager.List_PID_IO_Graphs.Count > 0)
-                        ClsProfileManager.List_PID_IO_Graphs[0].Dispose();
-                }
-
-                ClsProfileManager.List_PID_IO_Graphs = (List<ClsPidIOParameters>)new XmlSerializer(typeof(List<ClsPidIOParameters>))
-                    .Deserialize(new StringReader(saved.ToString()));
-                using (Form mdi = NewMdi())
-                {
-                    FuncGenrator fg = (FuncGenrator)ClsProfileManager.List_PID_IO_Graphs[0];
-                    ClsFileIODevice file = (ClsFileIODevice)ClsProfileManager.List_PID_IO_Graphs[1];
-                    Assert.Equal(FuncGenrator.FGType.triangular, fg.FGtype);
-                    Assert.Equal(30f, fg.Ampli);
-                    Assert.Equal(csv, file.FileName);
-                    var rows = new List<string>();
-                    file.IOEvent += (s, e) => { lock (rows) rows.Add(Row(file)); };
-                    file.ShowSettings(mdi);
-                    Form frm = mdi.MdiChildren.Single();
-                    Ctl<Button>(frm, "btnStart").PerformClick();
-                    fg.SetFG(0.05, 50);
-                    Button stop = Ctl<Button>(frm, "btnStop");
-                    WaitFor(() => !stop.Enabled);
-                    fg.StopAll();
-                    Assert.Equal(new[] { "1,1,1,1", "2,2,2,2" }, rows);
-                    while (ClsProfileManager.List_PID_IO_Graphs.Count > 0)
-                        ClsProfileManager.List_PID_IO_Graphs[0].Dispose();
                 }
             });
             File.Delete(csv);

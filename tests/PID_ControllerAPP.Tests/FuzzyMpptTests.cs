@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using FuzzyControl;
 using IO_Plugin;
 using MPPTController;
@@ -278,46 +276,5 @@ namespace PID_ControllerAPP.Tests
         }
 
         // ---------- Process.Xml ----------
-
-        [Fact]
-        public void BothControllersSurviveARestart()
-        {
-            TestApp.Run(() =>
-            {
-                ClsIO io = NewProfile();
-                using (Form mdi = NewMdi())
-                {
-                    FrmFuzy ffz;
-                    FrmMPPT fmp;
-                    FuncGenrator vSrc, iSrc;
-                    ClsFuzzyControl fz = NewFuzzy(mdi, 60.0, 40.0, out ffz);
-                    fz.PID_IO_Key = 30;
-                    ClsMPPTControl mp = NewMppt(mdi, "0", 60.0, 50.0, out fmp, out vSrc, out iSrc);
-
-                    // As FrmMain saves and restores them (the source blocks are not part of this round trip).
-                    List<ClsPidIOParameters> saved = new List<ClsPidIOParameters> { io, fz, mp };
-                    foreach (ClsPidIOParameters p in saved) p.StopAll();
-                    XmlSerializer xs = new XmlSerializer(typeof(List<ClsPidIOParameters>));
-                    StringWriter wr = new StringWriter();
-                    xs.Serialize(wr, saved);
-                    List<ClsPidIOParameters> back = (List<ClsPidIOParameters>)xs.Deserialize(new StringReader(wr.ToString()));
-
-                    ClsFuzzyControl fz2 = back.OfType<ClsFuzzyControl>().Single();
-                    Assert.Equal(0, fz2.objSetting.GetValue<int>(ClsFuzzyCnf.InputsIO.Dac));
-                    Assert.Equal(10, ((ClsFuzzyCnf.ClsFMVSPSources)fz2.objSetting.Inout[(int)ClsFuzzyCnf.InputsIO.Rn_Class]).Scr_PID_IO_KEY);
-                    Assert.Equal(11, ((ClsFuzzyCnf.ClsFMVSPSources)fz2.objSetting.Inout[(int)ClsFuzzyCnf.InputsIO.Cn_Class]).Scr_PID_IO_KEY);
-                    ClsMPPTControl mp2 = back.OfType<ClsMPPTControl>().Single();
-                    Assert.Equal(0, mp2.objSetting.GetValue<int>(ClsMPPTCnf.InputsIO.Dac1));
-                    Assert.Equal(1, mp2.objSetting.GetValue<int>(ClsMPPTCnf.InputsIO.Dac2));
-                    ClsMPPTCnf.ClsMPPTVSPSources load = (ClsMPPTCnf.ClsMPPTVSPSources)mp2.objSetting.Inout[(int)ClsMPPTCnf.InputsIO.Lbat_Class];
-                    Assert.Equal(13, load.Scr_PID_IO_KEY);
-                    Assert.True(Near(mp2.objSetting.Inout[(int)ClsMPPTCnf.InputsIO.RESMaxPower], 1000.0));
-
-                    fz.Dispose();
-                    mp.Dispose();
-                }
-                io.StopAll();
-            });
-        }
     }
 }

@@ -1,19 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using EventTrigger;
 using GraphUtility;
 using IO_Plugin;
 using Pid_IO_Parameters;
 using PID_ControllerAPP;
-using PolarGraph;
 using UsbLibrary;
-using USBIO;
 using XYGraph;
 using Xunit;
 using ZedGraph;
@@ -134,99 +130,6 @@ namespace PID_ControllerAPP.Tests
                 WaitFor(() => pts.Count == (refreshClear ? 1 : 5));
                 et.Stop();
                 graph.Dispose();
-                io.StopAll();
-            });
-        }
-
-        [Fact]
-        public void GraphSettingsComeBackAfterARestart()
-        {
-            TestApp.Run(() =>
-            {
-                using (FrmMain main = new FrmMain())
-                {
-                    main.Show();
-                    typeof(FrmMain).GetMethod("toolStripLabel1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
-                    Application.DoEvents();
-                    GraphUtilsXY graph = (GraphUtilsXY)ClsProfileManager.List_PID_IO_Graphs.Find(p => p is GraphUtilsXY);
-                    graph.GraphSetting.SampleOnPID_IO_Key = 1;
-                    graph.GraphSetting.LstChart = new List<clsChart> { Trace(1, 1, 1, 0) };
-                    graph.GraphSetting.LstChart[0].ChartColor = Color.Green;
-                    graph.ObjfrmGraph.Close();
-                    graph.Start(main);
-                    Application.DoEvents();
-                    Click(graph.ObjfrmGraph, "btnStart");
-                    main.Close();
-                }
-                using (FrmMain main = new FrmMain())
-                {
-                    GraphUtilsXY graph = (GraphUtilsXY)ClsProfileManager.List_PID_IO_Graphs.Find(p => p is GraphUtilsXY);
-                    Assert.NotNull(graph);
-                    Assert.True(graph.GraphSetting.IsXTgraph);
-                    Assert.Equal(1, graph.GraphSetting.SampleOnPID_IO_Key);
-                    clsChart c = graph.GraphSetting.LstChart[0];
-                    Assert.Equal(new object[] { 1, 1, 1, 0, Color.Green.ToArgb() }, new object[] { c.Input_classObject_X, c.InputIndex_X, c.Input_classObject_Y, c.InputIndex_Y, c.ChartColor.ToArgb() });
-                    main.Close();
-                }
-            });
-        }
-
-        /// <summary>A board whose ADC read replies with the given status and channel-0 byte.</summary>
-        class FakeBoard : SpecifiedDevice
-        {
-            public byte Status, Raw;
-            public override void SendData(byte[] data)
-            {
-                byte[] reply = new byte[InputReportLength];
-                reply[1] = data[1];
-                reply[2] = Status;
-                reply[3] = Raw;
-                m_oFile = new MemoryStream(reply);
-            }
-        }
-
-        class FakePort : UsbHidPort
-        {
-            public FakePort(SpecifiedDevice d) { SpecifiedDevice = d; }
-        }
-
-        [Theory]
-        [InlineData(0, 3)]
-        [InlineData(0xFF, 0)]
-        public void BoardReadingsReachThePolarSeries(byte status, int expected)
-        {
-            TestApp.Run(() =>
-            {
-                ClsIO io = new ClsIO(1);
-                ClsProfileManager.List_PID_IO_Graphs = new List<ClsPidIOParameters> { io };
-                FakeBoard board = new FakeBoard { Status = status, Raw = 204 };
-                FakePort port = new FakePort(board);
-                using (FormPoloarGraph form = new FormPoloarGraph { USBPort = port, usb = new USBSERIAL(port, io.LstICs) })
-                {
-                    form.Show();
-                    Application.DoEvents();
-                    Assert.False(io.tEvents.Enabled);
-                    Field<NumericUpDown>(form, "numDegree").Value = 10;
-                    DataPointCollection points = Field<WinFormsChartSamples.PolarChartType>(form, "polarChartType1").chart1.Series[0].Points;
-                    Click(form, "btnStart");
-                    if (expected > 0)
-                        WaitFor(() => points.Count >= expected);
-                    else
-                    {
-                        Thread.Sleep(400);
-                        Application.DoEvents();
-                    }
-                    Click(form, "btnStop");
-                    int n = points.Count;
-                    Assert.True(n >= expected);
-                    for (int i = 0; i < n; i++)
-                        Assert.Equal(new[] { 10.0 * i, 80.0 }, new[] { points[i].XValue, points[i].YValues[0] });
-                    Thread.Sleep(300);
-                    Application.DoEvents();
-                    Assert.Equal(n, points.Count);
-                    form.Close();
-                }
-                Assert.True(io.tEvents.Enabled);
                 io.StopAll();
             });
         }

@@ -1,14 +1,13 @@
 using System;
-using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using IO_Plugin;
 using Pid_IO_Parameters;
+using PID_ControllerAPP;
 using PolarGraph;
-using UsbLibrary;
-using USBIO;
 using Xunit;
 
 namespace PID_ControllerAPP.Tests
@@ -17,22 +16,17 @@ namespace PID_ControllerAPP.Tests
     [Collection("UI")]
     public class IntegrationTests
     {
-        class BoardPort : UsbHidPort
-        {
-            public BoardPort() { SpecifiedDevice = new SpecifiedDevice(); }
-        }
-
         [Fact]
-        public void PolarGraphSendsTheQueuedDacValuesSoTheLoopbackChannelFollowsThem()
+        public void PolarGraphFromTheToolbarSendsTheQueuedDacValueAndPlotsItsLoopbackChannel()
         {
             TestApp.Run(() =>
             {
-                ClsIO io = new ClsIO(1);
-                ClsProfileManager.List_PID_IO_Graphs = new List<ClsPidIOParameters> { io };
-                using (BoardPort port = new BoardPort())
-                using (FormPoloarGraph form = new FormPoloarGraph { USBPort = port, usb = new USBSERIAL(port, io.LstICs) })
+                using (FrmMain main = new FrmMain())
                 {
-                    form.Show();
+                    main.Show();
+                    ClsIO io = (ClsIO)ClsProfileManager.List_PID_IO_Graphs[0];
+                    typeof(FrmMain).GetMethod("toolStripButton12_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+                    FormPoloarGraph form = main.MdiChildren.OfType<FormPoloarGraph>().Single();
                     DataPointCollection points = ((WinFormsChartSamples.PolarChartType)typeof(FormPoloarGraph)
                         .GetField("polarChartType1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).chart1.Series[0].Points;
                     io.EnqueDAC(new DACPara(0, 50));
@@ -45,8 +39,9 @@ namespace PID_ControllerAPP.Tests
                     }
                     form.Close();
                     Assert.Equal(127 * 100.0 / 255, points[points.Count - 1].YValues[0], 3);
+                    Assert.True(io.tEvents.Enabled);
+                    main.Close();
                 }
-                io.StopAll();
             });
         }
     }

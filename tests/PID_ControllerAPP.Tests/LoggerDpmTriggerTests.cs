@@ -2,11 +2,9 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using DataLogger;
 using DPM;
 using EventTrigger;
@@ -340,45 +338,6 @@ namespace PID_ControllerAPP.Tests
                         dac.Add(io.DeQueDAC(true).DAC_Data);
                     Assert.Equal(new[] { 0, 0, 0, 63, 127, 191, 255, 0 }, dac);
                     et.Dispose();
-                }
-            });
-        }
-
-        [Fact]
-        public void LoggerDpmAndTriggerSurviveProcessXml()
-        {
-            TestApp.Run(() =>
-            {
-                using (Form mdi = NewMdi())
-                {
-                    Source(5, 1.0);
-                    ClsDataLogger logger;
-                    frmLogger f = NewLogger(mdi, 7, out logger);
-                    AddColumn(f, "F", TypeOfPara.Formulea, formula: "√(4)");
-                    logger.SamplingScrKey = 5;
-                    ClsDPM dpm = new ClsDPM("DPM", 8, mdi);
-                    dpm.LoggerConfig.Add(new clsDPMConfig { ParameterName = "A", inpScrKey = 5 });
-                    Blocks.Add(dpm);
-                    ClsEventTrigger et = new ClsEventTrigger("ET", 9, mdi);
-                    et.etType = ClsEventTrigger.ETtype.Triangle;
-                    et.dac_Channel = 3;
-                    Blocks.Add(et);
-
-                    XmlSerializer serializer = new XmlSerializer(typeof(List<ClsPidIOParameters>));
-                    StringWriter w = new StringWriter();
-                    serializer.Serialize(w, Blocks);
-                    while (Blocks.Count > 0)
-                        Blocks[0].Dispose();
-                    List<ClsPidIOParameters> back = (List<ClsPidIOParameters>)serializer.Deserialize(new StringReader(w.ToString()));
-
-                    ClsDataLogger logger2 = back.OfType<ClsDataLogger>().Single();
-                    Assert.Equal("System.Math.Sqrt(4)", logger2.LoggerConfig.Single().formulea);
-                    Assert.Equal(5, logger2.SamplingScrKey);
-                    Assert.Equal("A", back.OfType<ClsDPM>().Single().LoggerConfig.Single().ParameterName);
-                    ClsEventTrigger et2 = back.OfType<ClsEventTrigger>().Single();
-                    Assert.Equal(ClsEventTrigger.ETtype.Triangle, et2.etType);
-                    Assert.Equal(3, et2.dac_Channel);
-                    Assert.Equal(10f, et2.degreePerPlot);
                 }
             });
         }

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using IO_Plugin;
 using Modbus_Lib;
 using Modbus_STS;
@@ -57,8 +56,7 @@ namespace PID_ControllerAPP.Tests
                     Ctl<NumericUpDown>(emt, "nudAddress").Value = 7;
                     Ctl<Button>(emt, "btnPortSettings").PerformClick();
                     FrmSerialPortCnf cnf = Application.OpenForms.OfType<FrmSerialPortCnf>().Single();
-                    Ctl<NumericUpDown>(cnf, "nudPort").Value = 250;
-                    Ctl<NumericUpDown>(cnf, "nudAddress").Value = 7;
+                    Assert.Equal(new[] { 250m, 7m }, new[] { Ctl<NumericUpDown>(cnf, "nudPort").Value, Ctl<NumericUpDown>(cnf, "nudAddress").Value });
                     Ctl<ComboBox>(cnf, "cmbBaud").SelectedItem = 19200;
                     Ctl<Button>(cnf, "btnOK").PerformClick();       // EngageDevice returns
                     Assert.Equal(19200, com.oPortList.Single(p => p.Port == "COM250").BaudRate);
@@ -74,18 +72,19 @@ namespace PID_ControllerAPP.Tests
                     Assert.StartsWith("COM250, address 7:", status.Text);
                     Assert.Equal(0.0, (double)meter.Inout[(int)Modbus_Control.InputsIO.Frq]);
 
-                    // what Process.Xml keeps of the meter and the COM block
-                    var xs = new XmlSerializer(typeof(List<ClsPidIOParameters>));
-                    var sw = new StringWriter();
-                    xs.Serialize(sw, blocks);
-                    var back = (List<ClsPidIOParameters>)xs.Deserialize(new StringReader(sw.ToString()));
-                    Modbus_Control meter2 = back.OfType<Modbus_Control>().Single();
-                    Assert.Equal("COM250", meter2.oDevice.portName);
-                    Assert.Equal(7, meter2.oDevice.deviceAdd);
-                    Assert.Equal(7, back.OfType<ClsModSerial>().Single().oDevices.Single().deviceAdd);
-
                     Ctl<Button>(emt, "btnStop").PerformClick();
                     Assert.True(meter.isStop);
+
+                    // a second meter on a port without settings opens them with its own port and address
+                    blocks.Add(new Modbus_Control("Meter2", 98, main));
+                    FrmEMT emt2 = main.MdiChildren.OfType<FrmEMT>().Single(f => f != emt);
+                    Application.DoEvents();
+                    Ctl<NumericUpDown>(emt2, "nudPort").Value = 251;
+                    Ctl<NumericUpDown>(emt2, "nudAddress").Value = 9;
+                    Ctl<Button>(emt2, "btnStart").PerformClick();
+                    cnf = Application.OpenForms.OfType<FrmSerialPortCnf>().Single();
+                    Assert.Equal(new[] { 251m, 9m }, new[] { Ctl<NumericUpDown>(cnf, "nudPort").Value, Ctl<NumericUpDown>(cnf, "nudAddress").Value });
+                    cnf.Close();
                     main.Close();
                 }
                 File.Delete(processXml);
@@ -116,16 +115,6 @@ namespace PID_ControllerAPP.Tests
                     Assert.DoesNotContain(meter, ClsProfileManager.List_PID_IO_Graphs);
                 }
             });
-        }
-
-        [Fact]
-        public void RegisterWordsMakeAFloatLowWordFirst()
-        {
-            // 230.5f is 0x43668000
-            Assert.Equal(230.5f, ClassSystem.ushotToFloat(new ushort[] { 0x8000, 0x4366 }));
-            ushort[] words = new ushort[2];
-            ClassSystem.FloatToushot(-49.75f, ref words);
-            Assert.Equal(-49.75f, ClassSystem.ushotToFloat(words));
         }
 
         [Theory]

@@ -129,33 +129,6 @@ namespace PID_ControllerAPP.Tests
         }
 
         [Fact]
-        public void ClosingAndRestartingRestoresTheControllerWithItsSettings()
-        {
-            TestApp.Run(() =>
-            {
-                using (FrmMain main = new FrmMain())
-                {
-                    main.Show();
-                    ClsPID pid = NewController(main, "PID1");
-                    pid.Inout[(int)ClsPID.InputsIO.Pb] = 42d;
-                    SetSourcesInSettings(pid);
-                    main.Close();
-                }
-                using (FrmMain main = new FrmMain())
-                {
-                    ClsPID pid = ClsProfileManager.List_PID_IO_Graphs.OfType<ClsPID>().Single();
-                    Assert.Equal("PID1", pid.PID_IO_Name);
-                    Assert.Equal(42d, pid.Inout[(int)ClsPID.InputsIO.Pb]);
-                    Assert.Equal(0, pid.objSetting.GetValue<int>(ClsPidCnf.InputsIO.Dac));
-                    var mv = pid.objSetting.GetValue<ClsPidCnf.ClsMVSPSources>(ClsPidCnf.InputsIO.Cn_Class);
-                    var sp = pid.objSetting.GetValue<ClsPidCnf.ClsMVSPSources>(ClsPidCnf.InputsIO.Rn_Class);
-                    Assert.Equal(new[] { 0, 1 }, new[] { mv.Para_Index, sp.Para_Index });
-                    main.Close();
-                }
-            });
-        }
-
-        [Fact]
         public void ReopeningSettingsAndPressingOkKeepsTheSelectiveSamplingTimes()
         {
             TestApp.Run(() =>

@@ -125,6 +125,12 @@ namespace PID_ControllerAPP.Tests
                     Assert.Equal(4321, Block<ClsDPM>().SamplingTime);
                     Assert.Equal(5f, Block<ClsEventTrigger>().degreePerPlot);
                     Assert.Equal(pid.PID_IO_Key, Block<GraphUtilsXY>().GraphSetting.SampleOnPID_IO_Key);
+                    // a restored block runs again
+                    FuncGenrator fg = Block<FuncGenrator>();
+                    int events = 0;
+                    fg.IOEvent += (s, e) => System.Threading.Interlocked.Increment(ref events);
+                    fg.SetFG(0.02, 50);
+                    Assert.True(System.Threading.SpinWait.SpinUntil(() => { Application.DoEvents(); return events > 0; }, 5000));
                     main.Close();
                     Assert.Empty(ClsProfileManager.List_PID_IO_Graphs);
                 }

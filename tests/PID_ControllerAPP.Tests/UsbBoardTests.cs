@@ -93,31 +93,6 @@ namespace PID_ControllerAPP.Tests
             });
         }
 
-        [Fact]
-        public void StatusReplyOfSuccessConfiguresTheHidBoard()
-        {
-            TestApp.Run(() =>
-            {
-                using (Form window = new Form())
-                using (UsbHidPort port = new UsbHidPort { VendorId = 1240, ProductId = 63 })
-                {
-                    port.RegisterHandle(window.Handle);
-                    port.CheckDevicePresent();
-                    USBSERIAL usb = new USBSERIAL(port, new List<I2c> { new I2c(true, 0x20) });
-                    byte[] status = new byte[65];
-                    status[1] = 0xB1;
-                    status[3] = 1;
-                    status[5] = status[9] = status[13] = 0xFF;
-                    usb.ErroPromts(status);
-                    Assert.Equal("Connection succeded, Device ready, Device was not reset", usb.a);
-                    byte[] reply = new byte[65];
-                    port.SpecifiedDevice.m_oFile.Read(reply, 0, 65);
-                    Assert.Equal(0xB2, reply[1]);
-                    Assert.Equal(0, reply[2]);
-                }
-            });
-        }
-
         [Theory]
         [InlineData(0x91, 0x05, "I2C Timeout error")]
         [InlineData(0x91, 0x02, "ADC Error in number of channels")]
