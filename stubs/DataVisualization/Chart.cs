@@ -3,8 +3,9 @@
  * whose Mono assembly is a non-working shell. Only the types and members that
  * WinFormsChartSamples.PolarChartType and PolarGraph.FormPoloarGraph use are given. The Chart
  * draws its title, the polar grid of its first chart area (rings between AxisY.Minimum and
- * AxisY.Maximum, spokes every 30 degrees) and the points of each Polar series, X as the angle in
- * degrees (0 at the top, clockwise) and Y as the distance from the centre.
+ * AxisY.Maximum, spokes every 30 degrees) and the points of each series (Polar, the only chart
+ * type given), X as the angle in degrees (0 at the top, clockwise) and Y as the distance from the
+ * centre.
  */
 using System;
 using System.Collections.ObjectModel;
@@ -224,7 +225,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
             foreach (Series s in Series)
             {
-                if (s.ChartType != SeriesChartType.Polar || s.Points.Count == 0) continue;
+                if (s.Points.Count == 0) continue;
                 PointF[] pts = s.Points.Select(p => ToPoint(c, radius, p.XValue, (Math.Min(Math.Max(p.YValues[0], min), max) - min) / (max - min))).ToArray();
                 if (pts.Length > 1)
                     using (Pen line = new Pen(s.BorderColor, s.BorderWidth))
