@@ -45,8 +45,12 @@ namespace PID_Controller
 
         // FrmMain's IO loop runs only while some block listens to the IO block's IOEvent (as a
         // running PID does); the step test listens while it runs so that its DAC steps are sent
-        // and the MV is read.
-        private void IO_IOEvent(object sender, EventArgs e) { }
+        // and the MV is read. The settle time counts from the loop's first event.
+        private void IO_IOEvent(object sender, EventArgs e)
+        {
+            if (tStart == DateTime.MaxValue)
+                tStart = DateTime.Now;
+        }
 
         private void Listen(bool on)
         {
@@ -81,9 +85,9 @@ namespace PID_Controller
             lstMV.Clear();
             isStepped = false;
             lblResult.Text = "";
+            tStart = DateTime.MaxValue;
             Listen(true);
             SendOutput((double)numBaseOP.Value);
-            tStart = DateTime.Now;
             tmrTest.Interval = Math.Max(1, (int)(Ts * 1000));
             tmrTest.Enabled = true;
             btnStart.Enabled = false;

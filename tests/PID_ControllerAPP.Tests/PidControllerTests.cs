@@ -103,6 +103,7 @@ namespace PID_ControllerAPP.Tests
                         Button start = Find<Button>(tune, "btnStart");
                         if (status == null && start.Enabled)
                         {
+                            Find<NumericUpDown>(tune, "numBaseOP").Value = 20;
                             Find<NumericUpDown>(tune, "numSettle").Value = 0.5m;
                             Find<NumericUpDown>(tune, "numTest").Value = 2;
                             start.PerformClick();
@@ -120,7 +121,7 @@ namespace PID_ControllerAPP.Tests
 
                     Assert.StartsWith("Done", status);
                     double pb = (double)pid.Inout[(int)ClsPID.InputsIO.Pb];
-                    Assert.NotEqual(100d, pb);
+                    Assert.InRange(pb, 80, 87);   // loopback gain 1: PB about 83 %
                     Assert.Equal((decimal)pb, Find<NumericUpDown>(frmPid, "numericUpDnumUpDwnPB").Value);
                     Assert.Equal((decimal)(double)pid.Inout[(int)ClsPID.InputsIO.Ti], Find<NumericUpDown>(frmPid, "numUpDwnTi").Value);
                     main.Close();
