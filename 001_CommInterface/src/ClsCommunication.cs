@@ -271,9 +271,11 @@ namespace CommInterface
 
         public void showSetting()
         {
-            SmartLogger_STS.FrmSerialPortCnf frm = new SmartLogger_STS.FrmSerialPortCnf();
+            using (SmartLogger_STS.FrmSerialPortCnf frm = new SmartLogger_STS.FrmSerialPortCnf())
+            {
             frm.PortConfig = tPortConfig;
             frm.ShowDialog();
+            }
         }
         void LoadPortSetting()
         {
@@ -282,8 +284,14 @@ namespace CommInterface
                 return;
             FileStream fs = new FileStream(Application.StartupPath + @"\PortCnf.Xml", FileMode.Open);
             XmlSerializer xmlserializer = new XmlSerializer(typeof(PortSetting));
-            tPortConfig = (PortSetting)xmlserializer.Deserialize(fs);
-            fs.Close();
+            try
+            {
+                tPortConfig = (PortSetting)xmlserializer.Deserialize(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
 
         }
         public void Read(object sender, DoWorkEventArgs e)
@@ -413,7 +421,8 @@ namespace CommInterface
                         result.Clear();
                         data1_sp1.Clear();
                     }
-                    data1_sp1.RemoveRange(0, 65);
+                    else
+                        data1_sp1.RemoveRange(0, 65);
 
                 }
                 loop--;
