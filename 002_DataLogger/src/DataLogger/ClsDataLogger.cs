@@ -229,11 +229,13 @@ namespace DataLogger
                 }
                 if (col.ParaType == TypeOfPara.Manual)
                 {
-                    FrmInputBox f = new FrmInputBox();
+                    using (FrmInputBox f = new FrmInputBox())
+                    {
                     f.lblPara.Text = col.ParameterName;
                     if(f.ShowDialog()== DialogResult.OK)
                     dataRow.Add((double.Parse(f.Data) * col.multiFactor).ToString());
                     dic.Add(col.ParameterName, (double.Parse(f.Data) * col.multiFactor).ToString());
+                    }
                 }
                 else if (col.ParaType == TypeOfPara.AutoIncreament)
                 {
