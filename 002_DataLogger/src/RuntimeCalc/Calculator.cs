@@ -8,12 +8,15 @@ namespace RuntimeCalc
     public class DynamicCalculator<T>
     {
         MethodInfo _Method = null;
+        string _Error = null;
         public DynamicCalculator(string code)
         {
             _Method = GetMethodInfo(code);
         }
         public T Execute()
         {
+            if (_Method == null)
+                throw new InvalidOperationException(_Error ?? "Expression could not be compiled.");
             return (T) _Method.Invoke(null,null);
         }
         
@@ -54,14 +57,19 @@ namespace RuntimeCalc
                     return method;
                 }
                 }
-                catch (Exception) { }
+                catch (Exception ex) { _Error = ex.Message; }
                 return null;
             }
             else
+            {
+              foreach (CompilerError error in results.Errors)
+                  _Error += error.ToString() + Environment.NewLine;
               return null;
             }
-			catch (Exception) 
+            }
+			catch (Exception ex) 
             { 
+                _Error = ex.Message;
                 return null; 
             }
         }
