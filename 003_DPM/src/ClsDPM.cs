@@ -113,7 +113,8 @@ namespace DPM
                 {
                     for (int i = 0; i < dataRow.Cells.Count; i++)
                     {
-                        csv.Append(dataRow.Cells[i].Value + ",");
+                        string cell = Convert.ToString(dataRow.Cells[i].Value);
+                        csv.Append((cell.Contains(",") ? "\"" + cell.Replace("\"", "\"\"") + "\"" : cell) + ",");
                     }
                     csv.Append(Environment.NewLine);
                 }
