@@ -149,7 +149,7 @@ namespace EventTrigger
 
         private void ET_Ticks_Elapsed()
         {
-            while (!IsStop)
+            while (!IsStop && ET_Ticks == Thread.CurrentThread)
             {
                 ProcessET();
                 Thread.Sleep((int)(timeGapBetweenPulses * 1000.0));

@@ -319,6 +319,30 @@ namespace PID_ControllerAPP.Tests
         }
 
         [Fact]
+        public void TriggerStoppedAndStartedAgainWithinOneGapKeepsOneThread()
+        {
+            TestApp.Run(() =>
+            {
+                using (Form mdi = NewMdi())
+                {
+                    FrmETCnf f;
+                    ClsEventTrigger et = NewTrigger(mdi, ClsEventTrigger.ETtype.Ramp, 0, true, out f);
+                    Ctl<NumericUpDown>(f, "numGap").Value = 0.5m;
+                    Ctl<Button>(f, "buttonStart").PerformClick();
+                    Thread first = et.ET_Ticks;
+                    Ctl<Button>(f, "buttonStop").PerformClick();
+                    Ctl<Button>(f, "buttonStart").PerformClick();
+                    bool firstEnded = first.Join(2000);
+                    Ctl<Button>(f, "buttonStop").PerformClick();
+
+                    Assert.True(firstEnded);
+                    Assert.True(et.ET_Ticks.Join(2000));
+                    et.Dispose();
+                }
+            });
+        }
+
+        [Fact]
         public void MonoshotTriggerRunsOneRampAndGivesStartBack()
         {
             TestApp.Run(() =>
