@@ -88,7 +88,10 @@ namespace PID_Controller
                 events.Add(evt);
             }
             foreach (System.Threading.ManualResetEvent evt in events)
+            {
                 evt.WaitOne();
+                evt.Close();
+            }
         }
     }
 }
