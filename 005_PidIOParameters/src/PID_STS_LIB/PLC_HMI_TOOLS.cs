@@ -40,9 +40,9 @@ namespace PID_STS_LIB
                     try
                     {
                         if (ToCtl)
-                            ((NumericUpDown)Cpara.BindCtl).Value = System.Decimal.Parse(Inout[(int)Cpara.BindCtl.Tag].ToString());
+                            ((NumericUpDown)Cpara.BindCtl).Value = System.Decimal.Parse(Inout[Cpara.AddressCodeHi].ToString());
                         if (!ToCtl)
-                            Inout[(int)Cpara.BindCtl.Tag] = (double)((NumericUpDown)Cpara.BindCtl).Value;
+                            Inout[Cpara.AddressCodeHi] = (double)((NumericUpDown)Cpara.BindCtl).Value;
                     }
                     catch (System.InvalidCastException)
                     {
@@ -54,9 +54,9 @@ namespace PID_STS_LIB
                     try
                     {
                         if (ToCtl)
-                            ((ComboBox)Cpara.BindCtl).SelectedValue = int.Parse(Inout[(int)Cpara.BindCtl.Tag].ToString());
+                            ((ComboBox)Cpara.BindCtl).SelectedValue = int.Parse(Inout[Cpara.AddressCodeHi].ToString());
                         if (!ToCtl)
-                            Inout[(int)Cpara.BindCtl.Tag] = ((ComboBox)Cpara.BindCtl).SelectedValue;
+                            Inout[Cpara.AddressCodeHi] = ((ComboBox)Cpara.BindCtl).SelectedValue;
                     }
                     catch (System.ArgumentOutOfRangeException)
                     {
@@ -69,9 +69,9 @@ namespace PID_STS_LIB
                     try
                     {
                         if (ToCtl)
-                            ((TextBox)Cpara.BindCtl).Text = Inout[(int)Cpara.BindCtl.Tag].ToString();
+                            ((TextBox)Cpara.BindCtl).Text = Inout[Cpara.AddressCodeHi].ToString();
                         if (!ToCtl)
-                            Inout[(int)Cpara.BindCtl.Tag] = ((TextBox)Cpara.BindCtl).Text;
+                            Inout[Cpara.AddressCodeHi] = ((TextBox)Cpara.BindCtl).Text;
                     }
                     catch (Exception) { }
                 }
@@ -81,9 +81,9 @@ namespace PID_STS_LIB
                     try
                     {
                         if (ToCtl)
-                            ((CheckBox)Cpara.BindCtl).Checked = bool.Parse(Inout[(int)Cpara.BindCtl.Tag].ToString());
+                            ((CheckBox)Cpara.BindCtl).Checked = bool.Parse(Inout[Cpara.AddressCodeHi].ToString());
                         if (!ToCtl)
-                            Inout[(int)Cpara.BindCtl.Tag] = ((CheckBox)Cpara.BindCtl).Checked;
+                            Inout[Cpara.AddressCodeHi] = ((CheckBox)Cpara.BindCtl).Checked;
                     }
                     catch (Exception) { }
                 }
@@ -96,9 +96,9 @@ namespace PID_STS_LIB
                         for (int i = 0; i < ChckList.Items.Count; i++)
                         {
                             if (ToCtl)
-                                ChckList.SetItemChecked(i, bool.Parse(Inout[(int)Cpara.BindCtl.Tag + i].ToString()));
+                                ChckList.SetItemChecked(i, bool.Parse(Inout[Cpara.AddressCodeHi + i].ToString()));
                             if (!ToCtl)
-                                Inout[(int)Cpara.BindCtl.Tag + i] = ChckList.GetItemChecked(i);
+                                Inout[Cpara.AddressCodeHi + i] = ChckList.GetItemChecked(i);
                         }
                     }
                     catch (Exception) { }
