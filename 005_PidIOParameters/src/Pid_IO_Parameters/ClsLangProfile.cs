@@ -57,7 +57,7 @@ namespace Pid_IO_Parameters
         }
         /// <summary>
         /// Children are handled before their own entry is looked up, and each lookup uses the name
-        /// of the container whose Controls collection is being walked, not the top form. A match
+        /// of the form that holds the control, not its direct container. A match
         /// replaces only the font family; size and style are kept from the control's current font.
         /// </summary>
         public void SetActiveProfile(Control Activeform,string ProfileName)
@@ -68,7 +68,7 @@ namespace Pid_IO_Parameters
                 if (ct.Controls.Count > 0)
                     SetActiveProfile(ct, ProfileName);
 
-                CompSpell cmpSp = LstCmpSpell.Find((p) => p.ParentName == Activeform.Name && p.CtlType == ct.GetType().Name && p.CtlName == ct.Name);
+                CompSpell cmpSp = LstCmpSpell.Find((p) => p.ParentName == (ct.FindForm() ?? Activeform).Name && p.CtlType == ct.GetType().Name && p.CtlName == ct.Name);
                     if (cmpSp != null)
                     {
                         ct.Font = new Font(FontName,ct.Font.Size,ct.Font.Style);
@@ -203,7 +203,7 @@ namespace Pid_IO_Parameters
 
         /// <summary>
         /// Writes every profile in LstProfile, not just the current one, and replaces any existing
-        /// file; any exception, such as a denied write, is swallowed.
+        /// file; any exception, such as a denied write, is reported to the user.
         /// </summary>
         private void buttonSet_Click(object sender, EventArgs e)
         {
@@ -214,24 +214,32 @@ namespace Pid_IO_Parameters
                 xs.Serialize(tw, LstProfile);
                 tw.Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
         private void buttonAdd_Click(object sender, EventArgs e)
         {
+            if (Profile == null)
+            {
+                MessageBox.Show("Choose a font first.");
+                return;
+            }
+            Profile.LstCmpSpell.RemoveAll((p) => p.ParentName == comboBox1.Text);
             foreach (DataGridViewRow dr in dataGridView1.Rows)
             {
                 // Cells[1] is read only after Cells[3] and Cells[2] are known to be non-null, so
                 // the grid's empty new row is skipped. ParentName is the chosen form's name. Each
-                // click adds the qualifying rows, and the same Profile object, to LstProfile
-                // again.
+                // click replaces this form's entries in Profile, and Profile is added to
+                // LstProfile only once.
                 if (dr.Cells[3].Value != null && dr.Cells[2].Value != null && dr.Cells[1].Value.ToString() != "")
                 Profile.LstCmpSpell.Add(new CompSpell(dr.Cells[1].Value.ToString(), dr.Cells[0].Value.ToString(), dr.Cells[3].Value.ToString(), comboBox1.Text));
 
             }
-            LstProfile.Add(Profile);
+            if (!LstProfile.Contains(Profile))
+                LstProfile.Add(Profile);
         }
 
         private void textBox1_SelectedIndexChanged(object sender, EventArgs e)
@@ -241,6 +249,11 @@ namespace Pid_IO_Parameters
 
         private void buttonDefualt_Click(object sender, EventArgs e)
         {
+            if (Profile == null)
+            {
+                MessageBox.Show("Choose a font first.");
+                return;
+            }
             Profile.DefualtProfile = true;
         }
 
