@@ -81,7 +81,8 @@ namespace Pid_IO_Parameters
             EventHandler temp = IOEvent;
             if (temp != null)
             {
-                temp.BeginInvoke(null, null, new AsyncCallback(endEvent), null);
+                foreach (EventHandler h in temp.GetInvocationList())
+                    h.BeginInvoke(null, null, new AsyncCallback(endEvent), h);
             }
 
 
@@ -94,8 +95,9 @@ namespace Pid_IO_Parameters
         /// </summary>
         void endEvent(IAsyncResult r)
         {
-            if (IOEvent != null)
-                IOEvent.EndInvoke(r);
+            EventHandler h = r.AsyncState as EventHandler;
+            if (h != null)
+                h.EndInvoke(r);
         }
         public virtual void StopAll()
         {
