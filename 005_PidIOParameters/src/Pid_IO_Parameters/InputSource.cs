@@ -50,8 +50,8 @@ namespace Pid_IO_Parameters
         {
             if (isSampleOn)
             {
-                this.Height = lblParameter.Height;
-                btnSelect.Height = lblParameter.Height;
+                this.Height = lblSource.Height;
+                btnSelect.Height = lblSource.Height;
                 lblParameter.Height = 0;
             }
 
