@@ -47,7 +47,8 @@ namespace Pid_IO_Parameters
         public static void LoadSetProfile()
         {
             if (!File.Exists(Application.StartupPath + "\\Profile.xml")) return;
-            FileStream fs = new FileStream(Application.StartupPath + "\\Profile.xml", FileMode.Open);
+            using (FileStream fs = new FileStream(Application.StartupPath + "\\Profile.xml", FileMode.Open))
+            {
             XmlSerializer s = new XmlSerializer(typeof(List<ClassLaguageProfile>));
             XmlReaderSettings settings = new XmlReaderSettings();
             settings.DtdProcessing = DtdProcessing.Prohibit;
@@ -55,6 +56,7 @@ namespace Pid_IO_Parameters
             XmlReader reader = XmlReader.Create(fs, settings);
             objLngPflMgr = (List<ClassLaguageProfile>)s.Deserialize(reader);
             fs.Close();
+            }
 
         }
         /// <summary>
