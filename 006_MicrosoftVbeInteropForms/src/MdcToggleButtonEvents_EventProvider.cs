@@ -724,7 +724,21 @@ namespace Microsoft.Vbe.Interop.Forms
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            lock (this)
+            {
+                if ((m_ConnectionPoint != null))
+                {
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; (i < tmpCount); i = (i + 1))
+                    {
+                        MdcToggleButtonEvents_SinkHelper tmpSink = ((MdcToggleButtonEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+                        m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
