@@ -542,8 +542,30 @@ namespace Microsoft.Vbe.Interop.Forms
         
         public void Dispose()
         {
-            this.Finalize();
+            this.ReleaseConnectionPoint();
             global::System.GC.SuppressFinalize(this);
+        }
+        
+        private void ReleaseConnectionPoint()
+        {
+            try
+            {
+                global::System.Threading.Monitor.Enter(this);
+                if ((this.m_ConnectionPoint != null))
+                {
+                    for (int i = 0; (i < this.m_aEventSinkHelpers.Count); i = (i + 1))
+                    {
+                        this.m_ConnectionPoint.Unadvise(((ScrollbarEvents_SinkHelper)(this.m_aEventSinkHelpers[i])).m_dwCookie);
+                    }
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                global::System.Threading.Monitor.Exit(this);
+            }
         }
     }
     
