@@ -89,7 +89,18 @@ namespace Microsoft.Vbe.Interop.Forms
 
     public void Dispose()
     {
-      this.Finalize();
+      lock (this)
+      {
+        if (this.m_ConnectionPoint != null)
+        {
+          int count = this.m_aEventSinkHelpers.Count;
+          for (int index = 0; index < count; ++index)
+            this.m_ConnectionPoint.Unadvise(((WHTMLControlEvents_SinkHelper) this.m_aEventSinkHelpers[index]).m_dwCookie);
+          Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+          this.m_ConnectionPoint = (IConnectionPoint) null;
+          this.m_aEventSinkHelpers = (ArrayList) null;
+        }
+      }
       GC.SuppressFinalize((object) this);
     }
   }
