@@ -108,12 +108,14 @@ namespace ComctlLib
             // its single RemoveAt, so the shortened list is never indexed at its old length. The
             // same count is compared with 1 below to tell whether this was the last sink of any
             // event.
-            numsinks = m_aEventSinkHelpers.Count;
             IStatusBarEvents_SinkHelper tempSinkHelper;
 
             // Make sure we are thread safe
             lock (this)
             {
+                if (m_aEventSinkHelpers == null)
+                    return;
+                numsinks = m_aEventSinkHelpers.Count;
                 // Find the sinkHelper that matches the .NET 
                 // delegate and tell it to stop listening
                 for (index = 0; index < numsinks; index++)
