@@ -1374,16 +1374,39 @@ namespace ComctlLib
     }
 
     /// <summary>
-    /// Lets callers run the finalizer logic at a chosen time instead of waiting for garbage
+    /// Lets callers run the cleanup logic at a chosen time instead of waiting for garbage
     /// collection.
     /// </summary>
     public void Dispose()
     {
-      // Runs the class's finalizer logic directly, on the calling thread.
-      this.Finalize();
+      // Runs the cleanup logic directly, on the calling thread.
+      this.ReleaseConnection();
       // Tells the runtime not to run the finalizer again when the object is collected, since the
       // call above has already done that work.
       GC.SuppressFinalize((object) this);
+    }
+
+    private void ReleaseConnection()
+    {
+      bool lockTaken = false;
+      try
+      {
+        Monitor.Enter((object) this, ref lockTaken);
+        if (this.m_ConnectionPoint == null)
+          return;
+        foreach (ListViewEvents_SinkHelper listViewEventsSinkHelper in this.m_aEventSinkHelpers)
+          this.m_ConnectionPoint.Unadvise(listViewEventsSinkHelper.m_dwCookie);
+        Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+        this.m_ConnectionPoint = (IConnectionPoint) null;
+        this.m_aEventSinkHelpers = (ArrayList) null;
+      }
+      finally
+      {
+        if (lockTaken)
+        {
+          Monitor.Exit((object) this);
+        }
+      }
     }
   }
 }
