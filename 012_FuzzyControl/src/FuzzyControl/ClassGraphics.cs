@@ -16,7 +16,8 @@ namespace FuzzyControl
         /// <param name="Loc">Wspó³rzêdne obszaru tekstu</param>
         public static void drawOnImage(Graphics f, string txtData, Point Loc)
         {
-            f.DrawString(txtData, new Font(System.Drawing.FontFamily.GenericSansSerif, 9, FontStyle.Bold),Brushes.White, Loc.X, Loc.Y);
+            using (Font font = new Font(System.Drawing.FontFamily.GenericSansSerif, 9, FontStyle.Bold))
+                f.DrawString(txtData, font, Brushes.White, Loc.X, Loc.Y);
         }
         /// <summary>
         /// Metoda nak³adaj¹ca kolor czarny w miejscu wykrelonego obrazka
@@ -52,8 +53,8 @@ namespace FuzzyControl
                 try
                 {
                     if (Im == null) {
-                        Im = new System.Drawing.Bitmap("skyWater5.bmp");
-                        Im = new Bitmap(Im, (int)f.VisibleClipBounds.Width, (int)f.VisibleClipBounds.Height);
+                        using (Image src = new System.Drawing.Bitmap("skyWater5.bmp"))
+                            Im = new Bitmap(src, (int)f.VisibleClipBounds.Width, (int)f.VisibleClipBounds.Height);
 
                         backBrush = new TextureBrush(Im, new Rectangle(0, 0, (int)f.VisibleClipBounds.Width, (int)f.VisibleClipBounds.Height));
                     }
