@@ -128,9 +128,10 @@ namespace FuzzyControl
 
         private void Process()
         {
-            while (!IsStop )
+            while (!IsStop && PidProcess == Thread.CurrentThread)
             {
                 delay();
+                if (IsStop || PidProcess != Thread.CurrentThread) break;
 
                 FuzzyCalculation();
 
@@ -139,7 +140,7 @@ namespace FuzzyControl
                     Delegate[] de = IOEvent.GetInvocationList();
                     foreach (EventHandler d in de)
                     {
-                        d.BeginInvoke(this, null, null, null);
+                        d.BeginInvoke(this, null, new AsyncCallback(r => ((EventHandler)r.AsyncState).EndInvoke(r)), d);
 
                     }
                 }
@@ -181,7 +182,7 @@ namespace FuzzyControl
                 Inout[i] = 0.0;
             }
             
-            S = (int)Inout[(int)ClsFuzzyControl.InputsIO.Action] == 0 ? -1 : 1;
+            S = Convert.ToInt32(Inout[(int)ClsFuzzyControl.InputsIO.Action]) == 0 ? -1 : 1;
             tEvents.Interval = (double)Inout[(int)ClsFuzzyControl.InputsIO.Ts] * 1000;
             IsStop = false;
             PidProcess = new Thread(new ThreadStart(Process));
