@@ -193,6 +193,8 @@ namespace FuzzyControl
         private void button1_Click(object sender, EventArgs e)
         {
 
+            if (dg != null) dg.Dispose();
+            if (oPicDtBox != null) oPicDtBox.Dispose();
             dg = panelDisply.CreateGraphics();
             oPicDtBox = PicBoxDetails.CreateGraphics();
             objCtlLnk.UpdateData(false, (object[])cPID.Inout);
@@ -200,7 +202,7 @@ namespace FuzzyControl
             cPID.Start();
             IsStop = false;
 
-           backGcWorker = new Thread(new ThreadStart(DisplayGraphics));          
+           backGcWorker = new Thread(new ThreadStart(() => this.BeginInvoke(new MethodInvoker(DisplayGraphics))));          
             backGcWorker.Start();
         }
 
@@ -219,7 +221,10 @@ namespace FuzzyControl
         {
             objCtlLnk.UpdateData(false, (object[])cPID.Inout);
             ClassGraphics.Invalidate(f);
-            panelDisply.CreateGraphics().DrawImage(b, 0, 0);
+            using (Graphics pg = panelDisply.CreateGraphics())
+            {
+                pg.DrawImage(b, 0, 0);
+            }
 
         }
         private void panel1_Paint(object sender, PaintEventArgs e)
@@ -452,8 +457,14 @@ namespace FuzzyControl
             {
                 System.IO.TextWriter wr = new StreamWriter(fs.FileName);
                 System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(object[]));
-                xs.Serialize(wr, (object[])cPID.Inout);
-                wr.Close();
+                try
+                {
+                    xs.Serialize(wr, (object[])cPID.Inout);
+                }
+                finally
+                {
+                    wr.Close();
+                }
                 objCtlLnk.UpdateData(false, (object[])cPID.Inout);
             }
         }
@@ -469,8 +480,17 @@ namespace FuzzyControl
                 System.Xml.XmlReaderSettings xmlSettings = new System.Xml.XmlReaderSettings();
                 xmlSettings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
                 xmlSettings.XmlResolver = null;
-                cPID.Inout = (object[])xs.Deserialize(System.Xml.XmlReader.Create(rd, xmlSettings));                         
-                rd.Close();
+                try
+                {
+                    using (System.Xml.XmlReader xr = System.Xml.XmlReader.Create(rd, xmlSettings))
+                    {
+                        cPID.Inout = (object[])xs.Deserialize(xr);
+                    }
+                }
+                finally
+                {
+                    rd.Close();
+                }
                 
                 objCtlLnk.UpdateData(true, (object[])cPID.Inout);
             }
