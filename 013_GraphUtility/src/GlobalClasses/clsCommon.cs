@@ -285,6 +285,8 @@ namespace GlobalClasses
             string strPath = System.AppDomain.CurrentDomain.BaseDirectory+@"Database\SmartGraph.MDF";
             // Every call builds a new SqlConnection to the SMARTGRAPH catalog on the local
             // SQLEXPRESS instance with Windows authentication and stores it in conn.
+            if (conn != null)
+                conn.Close();
             conn = new SqlConnection(@"Data Source=.\SQLEXPRESS;Initial Catalog=SMARTGRAPH;Integrated Security=True");
             if (Connect)
             {
@@ -330,6 +332,7 @@ namespace GlobalClasses
             System.IO.MemoryStream Mstream = new System.IO.MemoryStream();
             BinaryWriter bw = new BinaryWriter(Mstream);
             bw.Write(Buff);
+            Mstream.Position = 0;
             if (Mstream.Length < 100)
                 return null;
             else
