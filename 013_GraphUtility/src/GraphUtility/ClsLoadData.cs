@@ -77,7 +77,8 @@ namespace GraphUtility
                     Application.DoEvents();
 
                     ResetMaxMin(ref Max, ref Min, ref dtMx, ref dtMn);
-                    for (int j = 0; j < zoomFactore; j++)
+                    int j;
+                    for (j = 0; j < zoomFactore; j++)
                     {
 
                         if (!dr.Read())
@@ -105,7 +106,7 @@ namespace GraphUtility
                             }
                         }
                     }
-                    if (!endreached)
+                    if (!endreached || j > 0)
                     {
                         foreach (CurveConfig crvF in UserCtlGraph.Curves)
                         {
@@ -114,7 +115,7 @@ namespace GraphUtility
                                     Max[crvF.SrcFieldNo] -= crvF.Min;
                                     Max[crvF.SrcFieldNo] = (Max[crvF.SrcFieldNo] * crvF.ScalFactor);
                             }
-                            crvF.pList.Add(dtMx[0], Max[crvF.SrcFieldNo] );
+                            crvF.pList.Add(dtMx[crvF.SrcFieldNo], Max[crvF.SrcFieldNo] );
                             if (zoomFactore > 1)
                             {
                                 if (!IsPrinting)
@@ -123,7 +124,7 @@ namespace GraphUtility
                                         Min[crvF.SrcFieldNo] = ( Min[crvF.SrcFieldNo] * crvF.ScalFactor);
 
                                 }
-                                crvF.pList.Add(dtMn[0], Min[crvF.SrcFieldNo]);
+                                crvF.pList.Add(dtMn[crvF.SrcFieldNo], Min[crvF.SrcFieldNo]);
                             }
 
                         }
@@ -137,7 +138,7 @@ namespace GraphUtility
             catch (Exception exe)
             {
                 string mess = exe.GetBaseException().ToString();
-               mess = "";
+               MessageBox.Show(mess);
             }
         }
         /// <summary>
@@ -217,7 +218,7 @@ namespace GraphUtility
                             crvF.pList.InsertRange(~i, pl);
                         }
 
-                        if ((~i >= crvF.pList.Count))
+                        else if ((~i >= crvF.pList.Count))
                         {
                             int se = pl.BinarySearch(new PointPair( XDate.DateTimeToXLDate(EndDate),double.MaxValue), xComp);
                             if ((se < -1) )
@@ -283,6 +284,8 @@ namespace GraphUtility
                 } 
                 lstPf.Add(pf);
             }
+            dr.Close();
+            conn.ConnectState(false);
         }
 
         /// <summary>
@@ -297,8 +300,8 @@ namespace GraphUtility
         {
             for (int j = 0; j < 6; j++)
             {
-                Max[j] = -1;
-                Min[j] = 1000000;
+                Max[j] = double.NegativeInfinity;
+                Min[j] = double.PositiveInfinity;
                 dtMx[j] = 0.0;
                 dtMn[j] = 0.0;
             }
@@ -389,6 +392,12 @@ namespace GraphUtility
             {
 
             }
+            finally
+            {
+                ExcelConnection.Close();
+                if (conn.conn != null && conn.conn.State != System.Data.ConnectionState.Closed)
+                    conn.ConnectState(false);
+            }
 
         }
 
@@ -451,9 +460,9 @@ namespace GraphUtility
 
         public static bool GetMaxMinTimeofDate(DateTime forDay, ref DateTime mindt, ref DateTime maxdt, string tlbName)
         {
+            DbConnClass conn = new DbConnClass();
             try
             {
-                DbConnClass conn = new DbConnClass();
                 DateTime FrmDtTim = DateTime.Parse(forDay.ToShortDateString() + " 00:00:00");
                 DateTime ToTim = DateTime.Parse(forDay.ToShortDateString() + " 23:59:59");
                 string FrmDate =  FrmDtTim.Month.ToString() + "/" + FrmDtTim.Day.ToString() + "/" + FrmDtTim.Year.ToString() + " " + FrmDtTim.ToLongTimeString();
@@ -477,6 +486,11 @@ namespace GraphUtility
             {
                 return false;
             }
+            finally
+            {
+                if (conn.conn != null && conn.conn.State != System.Data.ConnectionState.Closed)
+                    conn.ConnectState(false);
+            }
         }
 
         public static DateTime GetDtTmFromFname(string exelFileName)
@@ -495,9 +509,9 @@ namespace GraphUtility
 
         private static bool CheckDataExists(string exelFileName,string tlbName)
         {
+            DbConnClass conn = new DbConnClass();
             try
             {
-                DbConnClass conn = new DbConnClass();
                 DateTime FrmDtTim;
                 DateTime ToTim;
 
@@ -529,6 +543,11 @@ namespace GraphUtility
             catch (Exception exe)
             {
                 return true;
+            }
+            finally
+            {
+                if (conn.conn != null && conn.conn.State != System.Data.ConnectionState.Closed)
+                    conn.ConnectState(false);
             }
         }
 
