@@ -29,6 +29,8 @@ namespace GraphUtility
             for (int i = 0; i < cnt; i=i+ClsLoadData.zoomFactore )
             {
                 frmTime = frmTime.AddSeconds(((double)(UserCtlGraph.LogInterval * ClsLoadData.zoomFactore)));
+                if (frmTime >= UpTime)
+                    break;
                 PointPair vl1 = new PointPair(XDate.DateTimeToXLDate(frmTime), double.MaxValue);
                 pl.Add(vl1);
             }
