@@ -40,6 +40,7 @@ namespace GraphUtility.PrintUtil
 
             DrawGrid();
             DrawCurves();   
+            pGc.Dispose();
 
         }
 
@@ -75,7 +76,7 @@ namespace GraphUtility.PrintUtil
                 TimeShift = UserCtlGraph.Curves[0].pList[0].X - ZedGraph.XDate.DateTimeToXLDate(StartDate);
 
             double baseDate = ZedGraph.XDate.DateTimeToXLDate(StartDate);
-            YCount -= (int)TimeShift; 
+            YCount -= (int)(TimeShift * 86400 / ClsLoadData.zoomFactore); 
 
             foreach (CurveConfig cu in FormPrint.LstPrtCurves)
             {
@@ -95,7 +96,7 @@ namespace GraphUtility.PrintUtil
                     {
                         yAxis = lstyAxis[j + 1];
 
-                        if (i > yAxis.Curve.pList.Count)
+                        if (i >= yAxis.Curve.pList.Count)
                             continue;
 
                              lstPoints[j][i] = new PointF((float)((yAxis.Curve.pList[i].Y - yAxis.yMin) * yAxis.yScaleFactor),
@@ -128,7 +129,7 @@ namespace GraphUtility.PrintUtil
 
                 int k = 0;
                 bool InfinityPoint = false;
-                for (int i = 0; i < lstPoints[j].GetUpperBound(0); i++)
+                for (int i = 0; i <= lstPoints[j].GetUpperBound(0); i++)
                 {
                     if (i > 0)
                     {
@@ -173,7 +174,9 @@ namespace GraphUtility.PrintUtil
                         }
                     }
                 }
+                pen.Dispose();
             }
+            Penblue.Dispose();
         }
 
         private void DrawGrid()
@@ -199,7 +202,7 @@ namespace GraphUtility.PrintUtil
 
             double YAxisLb = 0;
 
-            for (double i = yAxis.yMin; i <= yAxis.yMax; i += yAxis.IncrFactor)
+            for (double i = yAxis.yMin; yAxis.IncrFactor > 0 && i <= yAxis.yMax; i += yAxis.IncrFactor)
             {
 
                 YAxisLb = i - yAxis.yMin;
@@ -266,6 +269,7 @@ namespace GraphUtility.PrintUtil
 
                 StartTime = StartTime.AddSeconds(SelDur.MainDivResolution);
             }
+            XAxisPan.Dispose();
 
         }
 
@@ -337,7 +341,7 @@ namespace GraphUtility.PrintUtil
             YAxisPan.DrawLine(LinePn, 10, yAxisPan.Height - 1, yAxisPan.Width - 20, yAxisPan.Height - 1);
 
             double a = 0;
-            for (double i = yMin; i <= yMax; i += IncrFactor)
+            for (double i = yMin; IncrFactor > 0 && i <= yMax; i += IncrFactor)
             {
                 a = i - yMin;
                 YAxisPan.DrawLine(LinePn, (float)(a * yScaleFactor) + 10, (float)(yAxisPan.Height - 1),
@@ -355,6 +359,7 @@ namespace GraphUtility.PrintUtil
             catch (Exception)
             {
             }
+            YAxisPan.Dispose();
 
 
         }
