@@ -116,8 +116,10 @@ namespace GraphUtility.PrintUtil
         private void btnPrint_Click(object sender, EventArgs e)
         {
             // Printing always begins at the first page, whatever page the preview shows, because
-            // pges returns to 0 and the start returns to fixPrintDate.
-            pges = 0;
+            // pges returns to 1 and the start returns to fixPrintDate.
+            int shownPage = pges;
+            DateTime shownStart = PrintStartDate;
+            pges = 1;
             PrintStartDate = fixPrintDate;
             PrintDocument pd = new PrintDocument();
             pd.PrintPage += new PrintPageEventHandler(PrintDc_PrintPage);
@@ -133,6 +135,12 @@ namespace GraphUtility.PrintUtil
                 MessageBox.Show("Unable to Print , Please Check printer settings ", "SmartGraph",
                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+            finally
+            {
+                pd.Dispose();
+                pges = shownPage;
+                PrintStartDate = shownStart;
+            }
         }
 
         private Bitmap Print()
@@ -146,7 +154,8 @@ namespace GraphUtility.PrintUtil
 
             Bitmap PrintDc = new Bitmap(812, 1117);
             GcPrint = Graphics.FromImage(PrintDc);
-            GcPrint.DrawString("Recoder Name : " + UserCtlGraph.RecorderTagName, new Font(FontFamily.GenericSansSerif, 8), Brushes.Black, PrintDc.Width / 2 -70, 10);
+            using (Font nameFont = new Font(FontFamily.GenericSansSerif, 8))
+                GcPrint.DrawString("Recoder Name : " + UserCtlGraph.RecorderTagName, nameFont, Brushes.Black, PrintDc.Width / 2 -70, 10);
 
             // J is decremented only for strips with a curve, so the curveless strip at index 0
             // leaves row 0 empty. With three strips, curve one lands in row 2, next to the axis,
@@ -162,17 +171,18 @@ namespace GraphUtility.PrintUtil
             GcPrint.DrawImage(xAxis.XPan, 15, objYaxis[0].yAxisPan.Height * (objYaxis.Count));
 
             GcPrint.DrawImage(Pan.Pan, xAxis.XPan.Width, objYaxis[0].yAxisPan.Height * (objYaxis.Count));
+            GcPrint.Dispose();
             return PrintDc;
         }
         private void PrintDc_PrintPage(object sender, PrintPageEventArgs e)
         {
-            // The receiver is read before Print() runs, so the page lands on e.Graphics even
-            // though Print() reassigns GcPrint.
+            // The page is drawn on e.Graphics directly, since Print() reassigns GcPrint.
             GcPrint = e.Graphics;
 
             while (true)
             {
-                GcPrint.DrawImage(Print(), 30,5);
+                using (Bitmap page = Print())
+                    e.Graphics.DrawImage(page, 30,5);
                 // The loop always exits on its first pass. Each PrintPage event draws one page,
                 // then either ends the job or moves on and requests another page.
                 if (pges >= noOfPages)
@@ -208,7 +218,10 @@ namespace GraphUtility.PrintUtil
                 txtCurrentPage.Text = pges.ToString();
                 PrintStartDate = PrintStartDate.AddSeconds(SelectedDuration.DuratoinSec);
                 PicPrint.BackgroundImageLayout = ImageLayout.Stretch;
+                Image oldPage = PicPrint.BackgroundImage;
                 PicPrint.BackgroundImage = Print();
+                if (oldPage != null)
+                    oldPage.Dispose();
                 PicPrint.Refresh();
                 PicNext.Enabled = true;
             }
@@ -226,7 +239,10 @@ namespace GraphUtility.PrintUtil
                 txtCurrentPage.Text = pges.ToString();
                 PrintStartDate = PrintStartDate.AddSeconds(-SelectedDuration.DuratoinSec);
                 PicPrint.BackgroundImageLayout = ImageLayout.Stretch;
+                Image oldPage = PicPrint.BackgroundImage;
                 PicPrint.BackgroundImage = Print();
+                if (oldPage != null)
+                    oldPage.Dispose();
                 PicPrint.Refresh();
                 PicPrev.Enabled = true;
             }
