@@ -118,9 +118,9 @@ namespace GraphUtility
                 this.cmb_PmOrAm_sts.Text = "AM";
 
             DateTime[] DatsArray;
-            // Convert.ToInt32 rounds the span, so Jan 1 00:00 to Jan 3 18:00 (2.75 days) gives 3
-            // and bolds Jan 1 through Jan 4.
-            int SpanDays = Convert.ToInt32((EndDate - StartDate).TotalDays);
+            // Counts calendar days between the two dates, so Jan 1 00:00 to Jan 3 18:00 gives 2
+            // and bolds Jan 1 through Jan 3.
+            int SpanDays = (EndDate.Date - StartDate.Date).Days;
             DatsArray = new DateTime[SpanDays + 1];
 
             for (int i = 0; i <= SpanDays; i++)
