@@ -38,7 +38,7 @@ namespace GraphUtility
             cursorX.Location.Height = (GrphPane.YAxis.Scale.Max - GrphPane.YAxis.Scale.Min) * 3;
 
             cursorX.Location.X = myPane.XAxis.Scale.Min + (myPane.XAxis.Scale.Max - myPane.XAxis.Scale.Min) / 2;
-            cursorX.Location.Y = GrphPane.YAxis.Scale.Min - (cursorX.Location.Width / 3);
+            cursorX.Location.Y = GrphPane.YAxis.Scale.Min - (cursorX.Location.Height / 3);
 
             cursorX.Line.Color = Color.Black;
             cursorX.Line.Width = 1.5F;
