@@ -342,7 +342,7 @@ namespace PayroolManagmentSystem.GlobalClasses
         {
             get
             {
-                return pEmpTotalWorkDays;
+                return pEmpPresetyPercent;
             }
             set
             {
