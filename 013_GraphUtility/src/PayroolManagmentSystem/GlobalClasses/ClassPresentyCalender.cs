@@ -34,7 +34,7 @@ namespace PayroolManagmentSystem.GlobalClasses
             string calDate = "1" + "/" + month + "/" + year;
 
 
-            string dayDate = DateTime.Parse(calDate).DayOfWeek.ToString();
+            string dayDate = new DateTime(year, int.Parse(month), 1).DayOfWeek.ToString();
             // The first day's position in WeeksDays is the number of leading blanks; a month
             // starting on Wednesday gets three (Sunday, Monday, Tuesday).
             int dayIndex = WeeksDays.ToList().IndexOf(dayDate);
@@ -48,11 +48,11 @@ namespace PayroolManagmentSystem.GlobalClasses
             // dDate.
             for (int i = 1; i <=DateTime.DaysInMonth(year, int.Parse(month)) ; i++)
             {
-                dayDate = DateTime.Parse(i + "/" + month + "/" + year).DayOfWeek.ToString();
+                dayDate = new DateTime(year, int.Parse(month), i).DayOfWeek.ToString();
                 LstWeek.Add(new ClassCalenderWeek(dayDate ,i.ToString() ,month + "/"+i.ToString()+"/"+year));
             }
 
-            dayDate = DateTime.Parse(DateTime.DaysInMonth(year, int.Parse(month)) + "/" + month + "/" + year).DayOfWeek.ToString();
+            dayDate = new DateTime(year, int.Parse(month), DateTime.DaysInMonth(year, int.Parse(month))).DayOfWeek.ToString();
             dayIndex = WeeksDays.ToList().IndexOf(dayDate);
 
 
