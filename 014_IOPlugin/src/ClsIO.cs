@@ -93,7 +93,7 @@ namespace IO_Plugin
 
         public bool ShowSettings(Form Mdi)
         {
-            FrmI2cConfig frmSet = new FrmI2cConfig();
+            using (FrmI2cConfig frmSet = new FrmI2cConfig())
             if (frmSet.ShowDialog() == DialogResult.OK)
                 return true;
             else
@@ -530,6 +530,8 @@ namespace IO_Plugin
         {
             if (OnRecive != null)
                 OnRecive = null;
+            tEvents.Stop();
+            tEvents.Dispose();
             ClsProfileManager.List_PID_IO_Graphs.Remove(this);
             System.GC.Collect();
         }
