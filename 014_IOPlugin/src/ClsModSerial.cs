@@ -51,9 +51,15 @@ namespace IO_Plugin
         {
             if (!System.IO.File.Exists(Application.StartupPath + "\\PortCnflst.Xml")) return;
             System.IO.FileStream fs = new System.IO.FileStream(Application.StartupPath + @"\PortCnflst.Xml", System.IO.FileMode.Open);
-            System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(List<PortSetting>));
-            oPortList = (List<PortSetting>)xs.Deserialize(fs);
-            fs.Close();
+            try
+            {
+                System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(List<PortSetting>));
+                oPortList = (List<PortSetting>)xs.Deserialize(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
         public ClsModSerial(int id)
         {
@@ -83,6 +89,8 @@ namespace IO_Plugin
             while (!isStop)
             {
                 isFinished = false;
+                try
+                {
                 deley(100);
                 Pid_IO_Parameters.DeviceIOEventArgs arg = new Pid_IO_Parameters.DeviceIOEventArgs();
                 foreach (var d in oDevices)
@@ -94,7 +102,11 @@ namespace IO_Plugin
                         this.IOEvent(null, arg);
                     }
                 }
-                isFinished = true;
+                }
+                finally
+                {
+                    isFinished = true;
+                }
             }
 
         }
@@ -118,10 +130,18 @@ namespace IO_Plugin
         public override void StopAll()
         {
             isStop = true;
+            if (lstSps != null)
+            {
+                foreach (var sp in lstSps)
+                {
+                    if (sp.IsOpen) sp.Close();
+                }
+            }
             if (oWorker != null) oWorker.Dispose();
         }
         public override void Dispose()
         {
+            StopAll();
             Pid_IO_Parameters.ClsProfileManager.List_PID_IO_Graphs.Remove(this);
             GC.Collect();            
         }
@@ -180,7 +200,9 @@ namespace IO_Plugin
 
         public ushort[] ReadValues(string port, int devAdd, int function, int startAddr, int len, ref int initialAdd)
         {
-            IModbusSerialMaster m = ModSerial[lstSps.IndexOf(lstSps.Find(p => p.PortName == port))];
+            int idx = lstSps == null ? -1 : lstSps.FindIndex(p => p.PortName == port);
+            if (idx < 0) throw new InvalidOperationException("Port " + port + " is not open or not configured.");
+            IModbusSerialMaster m = ModSerial[idx];
             switch (function)
             {
                 case 0:
