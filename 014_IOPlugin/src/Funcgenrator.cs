@@ -256,7 +256,7 @@ namespace IO_Plugin
             public void SetFG(double Ts, double rn)
             {
                 m_Ts = (float)Ts;
-                m_FG_NoSample = (long)((1/m_Freq) * m_Ts);
+                m_FG_NoSample = (long)((1/m_Freq) / m_Ts);
                 m_FG_Curr_Sample = 0;
                 m_rn = rn;
                 m_offset = rn;
@@ -305,7 +305,7 @@ namespace IO_Plugin
 
             void ProcessFG()
             {
-                while(IsStop == false)
+                while(IsStop == false && FGProcess == Thread.CurrentThread)
                 {
                         FreqGenrator();
 
@@ -313,7 +313,7 @@ namespace IO_Plugin
                         {
                             foreach (EventHandler s in IOEvent.GetInvocationList())
                             {
-                                s.BeginInvoke(this, null, null, null);
+                                s.BeginInvoke(this, null, r => ((EventHandler)r.AsyncState).EndInvoke(r), s);
                             }
                         }
                         delay();
@@ -354,7 +354,9 @@ namespace IO_Plugin
                 if (OnFGSample != null)
                     OnFGSample = null;
                 IsStop = true;
+                StopAll();
                 FG_Ticks.Enabled = false;
+                FG_Ticks.Dispose();
                 if (objFG != null)
                     objFG.Dispose();
                 ClsProfileManager.List_PID_IO_Graphs.Remove(this);
