@@ -50,7 +50,7 @@ namespace Modbus_STS
             LstAutoRng.Add(new RegRang(RegisterType.Current, "0.000", 10, 1,1000, "A"));
             LstAutoRng.Add(new RegRang(RegisterType.Current, "00.00", 100, 1,100, "A"));
             LstAutoRng.Add(new RegRang(RegisterType.Current, "000.0", 1000, 1,10, "A"));
-            LstAutoRng.Add(new RegRang(RegisterType.Current, "00000", 10000, 1,1, "A"));
+            LstAutoRng.Add(new RegRang(RegisterType.Current, "0000", 10000, 1,1, "A"));
             LstAutoRng.Add(new RegRang(RegisterType.Current, "00.00", 100000, 1000,100, "KA"));
             LstAutoRng.Add(new RegRang(RegisterType.Current, "000.0", 1000000, 1000,10, "KA"));
             LstAutoRng.Add(new RegRang(RegisterType.Current, "00000", 10000000, 1000,1, "KA"));
@@ -114,7 +114,8 @@ namespace Modbus_STS
             
             //according to required range, change the decimal
             //point of the actual value 
-            Value = dblValue.ToString("0.00000");
+            if (retRng.Unit == "mA") dblValue *= 1000;
+            Value = dblValue.ToString(retRng.displyRange.Split('.')[0] + ".00000");
             //remove the decimal point
             int index = Value.IndexOf('.');
             if (index > -1) Value = Value.Remove(index, 1);

@@ -120,6 +120,8 @@ namespace PID_ControllerAPP.Tests
         [Theory]
         [InlineData(50000.0, RegisterType.Power, true, " 50.00", "KW / KVAR / KVA")]
         [InlineData(-5.0, RegisterType.Voltage, true, "-5.000", "V")]
+        [InlineData(0.5, RegisterType.Current, true, " 500.0", "mA")]
+        [InlineData(1500.0, RegisterType.Current, true, " 1500", "A")]
         [InlineData(12.5, RegisterType.Null, false, "12.5", "")]
         [InlineData(1234.5, RegisterType.Energy, true, "1234.5", "")]
         [InlineData(2e7, RegisterType.Voltage, false, "20000000", "")]
