@@ -56,7 +56,7 @@ namespace Modbus_STS
                         if (!ToCtl)
                             para.DataValue = ((NumericUpDown)para.BindCtl).Value.ToString();
                     }
-                    catch (ArgumentOutOfRangeException ex)
+                    catch (Exception ex)
                     {
                         para.BindCtl.Text = para.DataValue;
                     }
@@ -70,7 +70,7 @@ namespace Modbus_STS
                         if (!ToCtl)
                             para.DataValue = ((ComboBox)para.BindCtl).SelectedValue.ToString();
                     }
-                    catch (ArgumentOutOfRangeException ex)
+                    catch (Exception ex)
                     {
                         para.BindCtl.Text = para.DataValue;
                     }
@@ -182,7 +182,7 @@ namespace Modbus_STS
             bytes[2] = buffer1[0];
             bytes[3] = buffer1[1];
 
-            return BitConverter.ToDouble(bytes, 0);
+            return BitConverter.ToSingle(bytes, 0);
         }
         //delay of 1 secod
         public static void Delay(int MSec)
