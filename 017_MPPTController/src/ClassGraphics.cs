@@ -15,7 +15,10 @@ namespace MPPTController
 
         public static void drawOnImage(Graphics f,string txtData ,Point Loc)
         {
-           f.DrawString(txtData, new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold), Brushes.White, Loc.X, Loc.Y);
+           using (Font txtFont = new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold))
+           {
+               f.DrawString(txtData, txtFont, Brushes.White, Loc.X, Loc.Y);
+           }
         }
         //this function make your area into black image that is used to ON our Image
         public static void Invalidate(Graphics f,bool noBackImg)
@@ -48,9 +51,10 @@ namespace MPPTController
                 {
                     if (Im == null)
                     {
-                        Im = new Bitmap("skyWater5.bmp");
-
-                        Im = new Bitmap(Im, (int)f.VisibleClipBounds.Width, (int)f.VisibleClipBounds.Height);
+                        using (Image srcIm = new Bitmap("skyWater5.bmp"))
+                        {
+                            Im = new Bitmap(srcIm, (int)f.VisibleClipBounds.Width, (int)f.VisibleClipBounds.Height);
+                        }
                         backBrush = new TextureBrush(Im, new Rectangle(0, 0,
                              (int)f.VisibleClipBounds.Width, (int)f.VisibleClipBounds.Height));
                     }
