@@ -52,7 +52,7 @@ namespace MPPTController
 
         }// enum
         private int pID_IO_Key;
-        public int PID_IO_Key { get { return pID_IO_Key; } set { pID_IO_Key = value; } }
+        public override int PID_IO_Key { get { return pID_IO_Key; } set { pID_IO_Key = value; } }
 
         private object[] inout;
         public override object[] Inout
