@@ -216,7 +216,7 @@ namespace MPPTController
         void Process()
         {
             double val = -1; //for record last position if you dnt use action property (it mean noting to do )
-            while (!IsStop)
+            while (!IsStop && PidProcess == Thread.CurrentThread)
             {
                
 
@@ -237,6 +237,7 @@ namespace MPPTController
 
 
                     delay();
+                    if (IsStop || PidProcess != Thread.CurrentThread) break;
 
 
 
@@ -309,6 +310,7 @@ namespace MPPTController
             {
 
                 MessageBox.Show("Please Set Setvalue Source and MeasuredValue Source in configuration Window");
+                return;
 
             }
 
