@@ -168,10 +168,11 @@ namespace PID_Controller
         }
         private void Process()
         {
-            while (!IsStop)
+            while (!IsStop && PidProcess == Thread.CurrentThread)
             {
 
                         delay();
+                        if (IsStop || PidProcess != Thread.CurrentThread) break;
                         PIDCalculation();
 
                         if (IOEvent != null)
@@ -222,16 +223,16 @@ namespace PID_Controller
                 RnIndex = ((ClsPidCnf.ClsMVSPSources)((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.Rn_Class]).Para_Index;
 
             }
-            catch (Exception) { MessageBox.Show("Please Set Setvalue Source and MeasuredValue Source in configuration Window"); }
+            catch (Exception) { MessageBox.Show("Please Set Setvalue Source and MeasuredValue Source in configuration Window"); return; }
 
-            S = (int)Inout[(int)InputsIO.Action] == 0 ? -1 : 1;
+            S = Convert.ToInt32(Inout[(int)InputsIO.Action]) == 0 ? -1 : 1;
             tEvents.Interval = (double)inout[(int)InputsIO.Ts] * 1000;
             double e12 = (double)(((object[])ObjRnSource.Inout)[RnIndex]) * double.Parse(((object[])objSetting.Inout)[(int)ClsPidCnf.InputsIO.Ratiofactor].ToString());
             if (objSetting.objIpMode != null)
                 objSetting.objIpMode.CalcErrLmt((float)e12);
 
-            IsStop = false;
             PidProcess = new Thread(new ThreadStart(Process));
+            IsStop = false;
             PidProcess.Start();
         }
 
@@ -755,7 +756,7 @@ namespace PID_Controller
                 if (objSetting.objFFDCtl.GFunction[i] == 1)
                 {
                     T = objSetting.objFFDCtl.T[i];
-                    A = Ts;
+                    A = Ts * 1000;
                     Yo = objSetting.objFFDCtl.YnOld[i];
 
                     Yn = ((T / (A + T)) * Yo) + ((A / (A + T)) * Xn);
@@ -900,8 +901,7 @@ namespace PID_Controller
 
             inout[(int)InputsIO.OPLowLimit] = objSetting.objSelectiveCtl.OP_LO_LMT[PointerIndex];
             inout[(int)InputsIO.OPupLimit] = objSetting.objSelectiveCtl.OP_UP_LMT[PointerIndex];
-            if (objSetting.objSelectiveCtl.SP_Selected)
-                inout[(int)InputsIO.Ts] = objSetting.objSelectiveCtl.Ts[PointerIndex];
+            inout[(int)InputsIO.Ts] = objSetting.objSelectiveCtl.Ts[PointerIndex];
 
             if (objSetting.objSelectiveCtl.Action_Selected)
             {
@@ -912,7 +912,8 @@ namespace PID_Controller
                 if (objSetting.objSelectiveCtl.Actions[PointerIndex] == ClsPidCnf.ClsSelectiveCtl.Action.Forword)
                     S = 1;
             }
-            inout[(int)InputsIO.SP] = objSetting.objSelectiveCtl.SP[PointerIndex];
+            if (objSetting.objSelectiveCtl.SP_Selected)
+                inout[(int)InputsIO.SP] = objSetting.objSelectiveCtl.SP[PointerIndex];
 
 
 
@@ -925,7 +926,10 @@ namespace PID_Controller
             if(OnPidEvent != null )
                 OnPidEvent =null;
             inout = null;
+            if (ClsProfileManager.List_PID_IO_Graphs.Count > 0)
+                ClsProfileManager.List_PID_IO_Graphs[0].IOEvent -= new EventHandler(ClsPID_IOEvent);
             tEvents.Enabled = false;
+            tEvents.Dispose();
             IsStop = true;
 
             if (PidProcess.ThreadState == ThreadState.Running)

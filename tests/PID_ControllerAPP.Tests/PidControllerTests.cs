@@ -237,16 +237,22 @@ namespace PID_ControllerAPP.Tests
         [InlineData(6, 100, 2, 40)]    // gain: K * x
         [InlineData(1, 100, 1, 10)]    // first order lag, T equal to Ts in ms: half of x on the first sample
         [InlineData(5, 300, 1, 0)]     // dead time of three samples: nothing yet
-        public void FeedForwardShapesTheDisturbance(int function, float t, float k, double expected)
+        public void FeedForwardAndKfDynamicsShapeTheirInput(int function, float t, float k, double expected)
         {
-            ClsPID pid = ControllerWithoutWindow();
-            ClsProfileManager.List_PID_IO_Graphs[0].Inout[2] = 20d;
-            var ffd = pid.objSetting.objFFDCtl;
-            ffd.Active = ffd.FFActive = true;
-            ffd.GFunction[0] = function;
-            ffd.T[0] = t;
-            ffd.GainK[0] = k;
-            Assert.Equal(expected, pid.CalculateFFD(), 6);
+            foreach (bool kf in new[] { false, true })
+            {
+                ClsPID pid = ControllerWithoutWindow();
+                // Feed forward reads the disturbance (IO input 2), KF dynamics the measured value (input 1).
+                ClsProfileManager.List_PID_IO_Graphs[0].Inout[kf ? 1 : 2] = 20d;
+                var ffd = pid.objSetting.objFFDCtl;
+                ffd.Active = true;
+                ffd.FFActive = !kf;
+                ffd.KFActive = kf;
+                ffd.GFunction[0] = function;
+                ffd.T[0] = t;
+                ffd.GainK[0] = k;
+                Assert.Equal(expected, kf ? pid.CalculateKFD() : pid.CalculateFFD(), 6);
+            }
         }
     }
 }
