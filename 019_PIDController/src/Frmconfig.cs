@@ -98,8 +98,17 @@ namespace PID_Controller
             else
             {
                 if (chkIPmode.Checked)
-
-                    objPidSetting.objIpMode = new ClsPidCnf.ClsIpMode(50f, float.Parse(txtIPerrBand.Text), inputSourceIP.oINPSCRS.oClsPidIOParameters);
+                {
+                    try
+                    {
+                        objPidSetting.objIpMode = new ClsPidCnf.ClsIpMode(50f, float.Parse(txtIPerrBand.Text), inputSourceIP.oINPSCRS.oClsPidIOParameters);
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.Show("Fill up correct values in IP Mode....");
+                        return false;
+                    }
+                }
                 else
                     objPidSetting.objIpMode = null;
             }
@@ -355,9 +364,17 @@ namespace PID_Controller
 
             if (!toCtl)
             {
-                objPidSetting.objMVAlarmCtl.Active = this.CHKActive_MVALARM.Checked;
-                objPidSetting.objMVAlarmCtl.Lower_Lmt = float.Parse(this.txtMVALARMLOW_Lmt.Text);
-                objPidSetting.objMVAlarmCtl.Upper_Lmt = float.Parse(this.txtMVALARMUP_Lmt.Text);
+                try
+                {
+                    objPidSetting.objMVAlarmCtl.Active = this.CHKActive_MVALARM.Checked;
+                    objPidSetting.objMVAlarmCtl.Lower_Lmt = float.Parse(this.txtMVALARMLOW_Lmt.Text);
+                    objPidSetting.objMVAlarmCtl.Upper_Lmt = float.Parse(this.txtMVALARMUP_Lmt.Text);
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("Fill up correct values in MV Alarm Control....");
+                    return false;
+                }
             }
             else
             {
@@ -490,7 +507,10 @@ namespace PID_Controller
             catch (Exception)
             {
             }
-            e.Graphics.DrawString(this.tabCtl.TabPages[e.Index].Text, new Font(FontFamily.GenericSansSerif, 9), Brushes.Black, e.Bounds, StringFormat.GenericDefault);
+            using (Font tabFont = new Font(FontFamily.GenericSansSerif, 9))
+            {
+                e.Graphics.DrawString(this.tabCtl.TabPages[e.Index].Text, tabFont, Brushes.Black, e.Bounds, StringFormat.GenericDefault);
+            }
 
         }
 
