@@ -56,7 +56,7 @@ namespace XYGraph
         }
         public void Stop()
         {
-            ObjfrmGraph.Show();
+            ObjfrmGraph.Hide();
         }
 
         public override void Dispose()
