@@ -78,6 +78,7 @@ namespace USBIO
 
         public USBSERIAL(UsbHidPort USBP)
         {
+            LstI2C = new List<I2c>();
             USBPort = USBP;
             ConfigureADC();
             ConfiureDAC();
@@ -191,6 +192,7 @@ namespace USBIO
             ADCModeM &= 0xff00;
             ADCModeM >>= 8;
             ADCMode = 0x0000;
+            ClearOutputBuffer();
             OutputPacketBuffer[1] = 0x92;
             OutputPacketBuffer[2] = (byte)ADCMode;
             OutputPacketBuffer[3] = (byte)ADCModeM;
@@ -330,6 +332,9 @@ namespace USBIO
             BufferDIOBitWrite0to15[3] = BufferDIOBitRead16to31[3] = BufferDIOBitWrite16to31[3] = BufferDIOBitRead0to15[3] = BufferDIOBitWrite0to15[3] = BufferDIOBitRead16to31[3] = (byte)DIOModeM;
             BufferDIOBitWrite0to15[4] = BufferDIOBitRead16to31[4] = BufferDIOBitWrite16to31[4] = BufferDIOBitRead0to15[4] = BufferDIOBitWrite0to15[4] = BufferDIOBitRead16to31[4] = (byte)DIOModel;
             BufferDIOBitRead0to15[1] = 0x96;
+            BufferDIOBitRead16to31[1] = ReadDIOBit16TO31;
+            BufferDIORead[1] = ReadDIOBit;
+            BufferDIOWrite[1] = WriteDIOBit;
             BufferDIOBitRead0to15[5]++;
             BufferDIOBitRead0to15[20] = (byte)1;
             BufferDIOBitRead0to15[5]++;
