@@ -249,6 +249,8 @@ namespace PID_Controller
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
+            if (dg != null) dg.Dispose();
+            if (oPicDtBox != null) oPicDtBox.Dispose();
             dg = panelDisply.CreateGraphics();
             oPicDtBox = PicBoxDetails.CreateGraphics();
             // Passes false so the current control values reach Inout before the controller starts.
@@ -258,8 +260,8 @@ namespace PID_Controller
             ControlStatus(false);
             cPID.Start();
             IsStop = false;
-            // Runs DisplayGraphics once on a new thread; it has no loop of its own.
-            backGcWorker = new Thread(DisplayGraphics);
+            // The new thread hands DisplayGraphics once to the UI thread; it has no loop of its own.
+            backGcWorker = new Thread(() => BeginInvoke(new MethodInvoker(DisplayGraphics)));
             backGcWorker.Start();
         }
         private void ControlStatus(bool p)
@@ -280,7 +282,10 @@ namespace PID_Controller
         {
             objCtlLnk.UpdateData(false, (object[])cPID.Inout);
             ClassGraphics.Invalidate(f);
-            panelDisply.CreateGraphics().DrawImage(b, 0, 0);
+            using (Graphics pg = panelDisply.CreateGraphics())
+            {
+                pg.DrawImage(b, 0, 0);
+            }
 
         }
 
@@ -523,7 +528,8 @@ namespace PID_Controller
         /// </summary>
         private void buttonAutoTune_Click(object sender, EventArgs e)
         {
-            FrmAutoTune objTemp = new FrmAutoTune();
+            using (FrmAutoTune objTemp = new FrmAutoTune())
+            {
             objTemp.objSelPID = cPID;
 
             objTemp.ShowDialog();
@@ -531,6 +537,7 @@ namespace PID_Controller
             cPID = objTemp.objSelPID;
             // Passes true after the dialog so the form shows the tuned Inout values.
             objCtlLnk.UpdateData(true, (object[])objTemp.objSelPID.Inout);
+            }
         }
 
         private void buttonSaveSettings_Click(object sender, EventArgs e)
@@ -542,8 +549,14 @@ namespace PID_Controller
                 System.IO.TextWriter wr = new System.IO.StreamWriter(objSave.FileName);
                 // Writes Inout as an XML object array of the boxed values.
                 XmlSerializer objSeializer = new XmlSerializer(typeof(Object[]));
-                objSeializer.Serialize(wr, cPID.Inout);
-                wr.Close();
+                try
+                {
+                    objSeializer.Serialize(wr, cPID.Inout);
+                }
+                finally
+                {
+                    wr.Close();
+                }
                 // Runs after the file is written, so the saved file reflects Inout as it was
                 // before this sync.
                 objCtlLnk.UpdateData(false, (object[])cPID.Inout);
@@ -565,8 +578,17 @@ namespace PID_Controller
                 System.Xml.XmlReaderSettings readerSettings = new System.Xml.XmlReaderSettings();
                 readerSettings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
                 readerSettings.XmlResolver = null;
-                cPID.Inout = (object[])objSeializer.Deserialize(System.Xml.XmlReader.Create(re, readerSettings));
-                re.Close();
+                try
+                {
+                    using (System.Xml.XmlReader xr = System.Xml.XmlReader.Create(re, readerSettings))
+                    {
+                        cPID.Inout = (object[])objSeializer.Deserialize(xr);
+                    }
+                }
+                finally
+                {
+                    re.Close();
+                }
                 // Passes true so the loaded array is shown in the controls.
                 objCtlLnk.UpdateData(true, (object[])(cPID.Inout));
             }
