@@ -31,7 +31,6 @@ namespace PayroolManagmentSystem.GlobalClasses
         public static void CreatePresentyCalender(string month, int year)
         {
             LstWeek = new List<ClassCalenderWeek>();
-            string calDate = "1" + "/" + month + "/" + year;
 
 
             string dayDate = new DateTime(year, int.Parse(month), 1).DayOfWeek.ToString();
