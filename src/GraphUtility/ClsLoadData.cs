@@ -395,8 +395,8 @@ namespace GraphUtility
             finally
             {
                 ExcelConnection.Close();
-                if (conn.conn != null && conn.conn.State != System.Data.ConnectionState.Closed)
-                    conn.ConnectState(false);
+                if (conn.conn != null)
+                    conn.conn.Close();
             }
 
         }
@@ -488,8 +488,8 @@ namespace GraphUtility
             }
             finally
             {
-                if (conn.conn != null && conn.conn.State != System.Data.ConnectionState.Closed)
-                    conn.ConnectState(false);
+                if (conn.conn != null)
+                    conn.conn.Close();
             }
         }
 
@@ -546,8 +546,8 @@ namespace GraphUtility
             }
             finally
             {
-                if (conn.conn != null && conn.conn.State != System.Data.ConnectionState.Closed)
-                    conn.ConnectState(false);
+                if (conn.conn != null)
+                    conn.conn.Close();
             }
         }
 
