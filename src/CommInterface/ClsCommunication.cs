@@ -120,9 +120,12 @@ namespace CommInterface
 
         private void ClsCommunication_ProbDelegate(List<byte> data)
         {
-            ProbeData.Enqueue(data);
-            if (ProbeData.Count > 24 * 1000)
-                ProbeData.Dequeue();
+            lock (ProbeData)
+            {
+                ProbeData.Enqueue(data);
+                if (ProbeData.Count > 24 * 1000)
+                    ProbeData.Dequeue();
+            }
         }
 
         private void ClsCommunication_PeozoDelegate(string data)

@@ -51,13 +51,15 @@ namespace CommInterface
                 
                 if (OnStationData == null)
                 {
-                    oclsCommunication.ProbeData.Clear();
+                    lock (oclsCommunication.ProbeData)
+                        oclsCommunication.ProbeData.Clear();
                     oclsCommunication.InterfaceData.Clear();
                     return;
                 }
                 if (oclsCommunication.ProbeData.Count() > 0)
                 {
-                    ProbDD = oclsCommunication.ProbeData.Dequeue();
+                    lock (oclsCommunication.ProbeData)
+                        ProbDD = oclsCommunication.ProbeData.Dequeue();
                     if (OnStationData != null)
                         OnStationData(null, new PortDataEventArgs() { data = ProbDD });
 
@@ -76,7 +78,8 @@ namespace CommInterface
 
         public static void EmptyInpBuffer()
         {
-            oclsCommunication.ProbeData.Clear();
+            lock (oclsCommunication.ProbeData)
+                oclsCommunication.ProbeData.Clear();
             oclsCommunication.InterfaceData.Clear();
         }
 
