@@ -22,6 +22,8 @@ namespace CommInterface
         public static bool init()
         {
             oclsCommunication = new ClsCommunication();
+            if (oclsCommunication.SpDia == null || !oclsCommunication.SpDia.IsOpen)
+                return false;
             readWorker = new BackgroundWorker();
             readWorker.DoWork += new DoWorkEventHandler(ReadWorker_DoWork);
             readWorker.RunWorkerAsync();

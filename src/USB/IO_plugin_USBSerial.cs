@@ -13,7 +13,7 @@ namespace USB
 
         public IO_plugin_USBSerial(List<I2c> i2Cs)
         {
-            ClsIOProcess.init();    delay(5);
+            if (!ClsIOProcess.init()) return;    delay(5);
             userial = new USBSERIAL(i2Cs); delay(5);
             userial.SendStatus_ResetCommand(1, 1); delay(1);
             userial.ConfigureDevice(); delay(1);

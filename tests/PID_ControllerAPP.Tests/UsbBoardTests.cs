@@ -93,6 +93,48 @@ namespace PID_ControllerAPP.Tests
             });
         }
 
+        [Fact]
+        public void SerialModeWithItsPortMissingStartsWithoutTheBoard()
+        {
+            Run(() =>
+            {
+                string cnf = Application.StartupPath + @"\PortCnf.Xml";
+                using (StreamWriter sw = new StreamWriter(cnf))
+                    new XmlSerializer(typeof(CommInterface.PortSetting)).Serialize(sw, new CommInterface.PortSetting { PortDia = Path.Combine(Path.GetTempPath(), "no-such-port") });
+                using (FrmMain main = new FrmMain())
+                {
+                    main.Show();
+                    ((ClsIO)ClsProfileManager.List_PID_IO_Graphs[0]).isUsbSerialDevice = true;
+                    main.Close();
+                }
+                // The program's "Unable to open com port" box is answered with OK.
+                System.Windows.Forms.Timer ok = new System.Windows.Forms.Timer { Interval = 50 };
+                ok.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.GetType().Name == "MessageBoxForm")
+                            f.Close();
+                };
+                ok.Start();
+                try
+                {
+                    using (FrmMain main = new FrmMain())
+                    {
+                        main.Show();
+                        Application.DoEvents();
+                        Assert.True(main.Visible);
+                        Assert.False(ClsIOProcess.oclsCommunication.SpDia.IsOpen);
+                        main.Close();
+                    }
+                }
+                finally
+                {
+                    ok.Dispose();
+                    File.Delete(cnf);
+                }
+            });
+        }
+
         [Theory]
         [InlineData(0x91, 0x05, "I2C Timeout error")]
         [InlineData(0x91, 0x02, "ADC Error in number of channels")]
