@@ -461,7 +461,7 @@ namespace PID_ControllerAPP
             ClsPidIOParameters pid = ClsProfileManager.List_PID_IO_Graphs.Find(
                     delegate(ClsPidIOParameters p)
                     {
-                        return p.PID_IO_Key.Equals(((Button)sender).Parent.Tag);
+                        return p.PID_IO_Key.Equals(sender is Button ? ((Button)sender).Parent.Tag : ((ToolStripItem)sender).Tag);
                     }
                 );
             if (pid.GetType().Name == "ClsPID")
@@ -512,7 +512,7 @@ namespace PID_ControllerAPP
         {
             ClsPidIOParameters pid = ClsProfileManager.List_PID_IO_Graphs.Find(delegate(ClsPidIOParameters p)
             {
-                return p.PID_IO_Key.Equals(((Button)sender).Parent.Tag);
+                return p.PID_IO_Key.Equals(sender is Button ? ((Button)sender).Parent.Tag : ((ToolStripItem)sender).OwnerItem.Tag);
             });
 
             if (pid.GetType().Name == "ClsPID")
