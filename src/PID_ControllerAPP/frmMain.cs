@@ -342,7 +342,7 @@ namespace PID_ControllerAPP
 
         private void Readwrkr_DoWork(object sender, DoWorkEventArgs e)
         {
-            while (!IsStop)
+            while (!IsStop && !bUsbSerial)
                 ReadDevice();
         }
 
