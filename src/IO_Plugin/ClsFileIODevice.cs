@@ -157,7 +157,8 @@ namespace IO_Plugin
  
         void oClsPidIOParameters_IOEvent(object sender, EventArgs e)
         {
-            this.readIOFile();
+            lock (this)
+                this.readIOFile();
         }
         public void Stop()
         {
