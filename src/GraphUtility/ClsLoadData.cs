@@ -390,7 +390,7 @@ namespace GraphUtility
             }
             catch (Exception exe)
             {
-
+                MessageBox.Show(exe.GetBaseException().Message);
             }
             finally
             {
@@ -451,7 +451,7 @@ namespace GraphUtility
             }
             catch (Exception exe)
             {
-
+                MessageBox.Show(exe.GetBaseException().Message);
             }
 
         }
