@@ -77,6 +77,7 @@ namespace PID_Controller
         public delegate void interfaceDispos();
         public FrmPid()
         {
+            InitializeComponent();
         }
         public FrmPid(ClsPID pid)
         {
