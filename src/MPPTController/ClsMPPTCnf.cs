@@ -107,8 +107,8 @@ namespace MPPTController
         }
         public void SetValue<T, T1>(InputsIO Key, int value)
         {
-            // Stores a boxed int, so later reads of this key need T as int.
-            Inout[(int)Key] = value;
+            // Stores value boxed as T, so later reads of this key use the same T.
+            Inout[(int)Key] = Convert.ChangeType(value, typeof(T));
         }
 
 

@@ -168,13 +168,12 @@ namespace PID_Controller
         }
 
         /// <summary>
-        /// Stores value boxed as int, so a slot written here must afterwards be read with
-        /// GetValue&lt;int&gt;, not GetValue&lt;double&gt;.
+        /// Stores value boxed as T, so a slot written here is read back with GetValue&lt;T&gt;.
         /// </summary>
         public void SetValue<T,T1>(InputsIO Key, int value)
         {
 
-            ((object[])Inout)[(int)Key] =value;
+            ((object[])Inout)[(int)Key] =Convert.ChangeType(value, typeof(T));
 
         }
 
