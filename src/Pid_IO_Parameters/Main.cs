@@ -93,7 +93,7 @@ namespace Pid_IO_Parameters
             ModuleBuilder modulebuilder = assemblyBuilder.DefineDynamicModule("EnumModule");
             EnumBuilder enumBuilder = modulebuilder.DefineEnum("Language", TypeAttributes.Public, typeof(Int32));
 
-            string[] ss= { "en-US","en-UK","ar-SA","da-DK","French","Cantonese"};
+            string[] ss= paralist;
 
            
             for (int cnt = 0; cnt < ss.Length; cnt++)
