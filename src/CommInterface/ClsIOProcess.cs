@@ -53,9 +53,7 @@ namespace CommInterface
                 
                 if (OnStationData == null)
                 {
-                    lock (oclsCommunication.ProbeData)
-                        oclsCommunication.ProbeData.Clear();
-                    oclsCommunication.InterfaceData.Clear();
+                    EmptyInpBuffer();
                     return;
                 }
                 if (oclsCommunication.ProbeData.Count() > 0)
